@@ -1,0 +1,61 @@
+using MessageCenter.Classes.Export.ExportSettings;
+using MessageCenter.Classes.Export.ReplaceImgSrc;
+using MessageCenter.Utils;
+using System;
+using System.IO;
+using System.Text;
+
+namespace MessageCenter.Classes.Export.Exporters
+{
+    public class MBoxExporter : BasicExporter
+    {
+        public ExceptionHandlerDelegateEx ExceptionHandler;
+
+        public void ExportToMbox(string filename, Redemption.RDOMail mail, bool includeMailHeader, bool removeLinks)
+        {
+            string htmlFilename = Path.Combine(MessageCenter.Utils.Folders.GetTemp(), Path.GetFileNameWithoutExtension(filename) + ME_DEFAULT_EML_EXTENSION);
+            htmlFilename = ExportPathHelper.ModifyHTMLPath(htmlFilename);
+            Directory.CreateDirectory(Path.GetDirectoryName(htmlFilename));
+            BasicFormatExporter b = new BasicFormatExporter();
+            b.ExceptionHandler = ExceptionHandler;
+                        
+            try
+            {
+                b.ExportToBasicFormats(htmlFilename, Redemption.rdoSaveAsType.olRFC822, includeMailHeader, mail, removeLinks, false);
+
+                try
+                {
+                    // Fetch message contents.
+                    byte[] messageContents = File.ReadAllBytes(htmlFilename);
+
+                    string headerString = "From " + mail.SenderEmailAddress + " " + mail.ReceivedTime.ToString(@"ddd MMM dd HH:mm:ss yyyy") + System.Environment.NewLine;
+                    byte[] contents = System.Text.Encoding.Default.GetBytes(headerString);
+
+                    // Write out message.
+
+                    using (FileStream f = new FileStream(filename, FileMode.Append))
+                    {
+                        f.Write(contents, 0, contents.Length);
+                        f.Write(messageContents, 0, messageContents.Length);
+                    }
+                }
+                catch
+                {
+                    try
+                    {
+                        File.Delete(filename);
+                    }
+                    catch
+                    {
+                        //Suppress errors
+                    }
+                    File.Move(htmlFilename, filename);
+                }
+            }
+            finally
+            {
+                Folders.Delete(Path.GetDirectoryName(htmlFilename), true);
+            }
+        }
+    }
+}

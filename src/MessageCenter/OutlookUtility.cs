@@ -1,0 +1,172 @@
+using System;
+using Microsoft.Office.Interop.Outlook;
+using Redemption;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Reflection;
+using log4net;
+
+namespace MessageCenter
+{
+	public static class MEUserProperties
+	{
+		public static readonly string ME_PROCESSED_PROPERTY_NAME = "ME_Processed";
+		public static readonly string ME_PROCESSED_PROPERTY_VALUE = "ME_FALSE";
+	}
+
+	public class OutlookUtility
+	{
+		private static readonly ILog log = LogManager.GetLogger(typeof(OutlookUtility));
+
+		public static string GetUserProperty(MailItem mailItem, string propName)
+		{
+			UserProperties userProperties = null;
+			UserProperty userProperty = null;
+			try
+			{
+				userProperties = mailItem.UserProperties;
+				userProperty = userProperties.Find(propName);
+				return userProperty == null ? null : ((object)userProperty.Value).ToString();
+			}
+			catch (System.Exception ex)
+			{
+				log.Error((object)ex.Message, ex);
+				return null;
+			}
+			finally
+			{
+				if (userProperty != null)
+				{
+					Marshal.ReleaseComObject((object)userProperty);
+				}
+				if (userProperties != null)
+				{
+					Marshal.ReleaseComObject((object)userProperties);
+				}
+			}
+		}
+
+		// Redemption version
+		public static string GetUserProperty(RDOMail mailItem, string propName)
+		{
+			RDOUserProperties userProperties = null;
+			RDOUserProperty userProperty = null;
+			try
+			{
+				userProperties = mailItem.UserProperties;
+				userProperty = userProperties.Find(propName);
+				return userProperty == null ? null : ((object)userProperty.Value).ToString();
+			}
+			catch (System.Exception ex)
+			{
+				log.Error((object)ex.Message, ex);
+				return null;
+			}
+			finally
+			{
+				if (userProperty != null)
+				{
+					Marshal.ReleaseComObject((object)userProperty);
+				}
+				if (userProperties != null)
+				{
+					Marshal.ReleaseComObject((object)userProperties);
+				}
+			}
+		}
+
+		public static void SetUserProperty(MailItem mi, string propertyName, string value)
+		{
+			UserProperties userProperties = null;
+			UserProperty userProperty = null;
+			try
+			{
+				userProperties = mi.UserProperties;
+				userProperty = userProperties.Find(propertyName);
+				if (userProperty != null)
+					userProperty.Value = (object)value;
+				else
+				{
+					userProperty = userProperties.Add(propertyName, OlUserPropertyType.olText, (object)false, Type.Missing);
+					userProperty.Value = (object)value;
+				}
+			}
+			catch (System.Exception ex)
+			{
+				log.Error((object)ex.Message, ex);
+			}
+			finally
+			{
+				if (userProperty != null)
+				{
+					Marshal.ReleaseComObject((object)userProperty);
+				}
+				if (userProperties != null)
+				{
+					Marshal.ReleaseComObject((object)userProperties);
+				}
+			}
+		}
+
+		public static void RemoveUserProperty(MailItem mi, string propertyName)
+		{
+			UserProperties userProperties = null;
+			UserProperty userProperty = null;
+			try
+			{
+				userProperties = mi.UserProperties;
+				userProperty = userProperties.Find(propertyName);
+				if (userProperty != null)
+					userProperty.Delete();
+			}
+			catch (System.Exception ex)
+			{
+				log.Error((object)ex.Message, ex);
+			}
+			finally
+			{
+				if (userProperty != null)
+				{
+					Marshal.ReleaseComObject((object)userProperty);
+				}
+				if (userProperties != null)
+				{
+					Marshal.ReleaseComObject((object)userProperties);
+				}
+			}
+		}
+
+		public static void SetUserProperty(RDOMail mi, string propertyName, string value)
+		{
+			RDOUserProperties userProperties = null;
+			RDOUserProperty userProperty = null;
+			try
+			{
+				userProperties = mi.UserProperties;
+				userProperty = userProperties.Find(propertyName);
+				if (userProperty != null)
+					userProperty.Value = (object)value;
+				else
+				{
+					userProperty = userProperties.Add(propertyName, rdoUserPropertyType.olText, (object)false, Type.Missing);
+					userProperty.Value = (object)value;
+				}
+			}
+			catch (System.Exception ex)
+			{
+				log.Error((object)ex.Message, ex);
+			}
+			finally
+			{
+				if (userProperty != null)
+				{
+					Marshal.ReleaseComObject((object)userProperty);
+				}
+				if (userProperties != null)
+				{
+					Marshal.ReleaseComObject((object)userProperties);
+				}
+			}
+		}
+	}
+}
