@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Zaltenor.Toys;
 using Interop.XceedZip;
+using MessageCenter.Classes;
 using MessageCenter.Classes.Windows;
 using MessageCenter.Forms;
 using MessageCenter.GUI;
@@ -18,6 +19,10 @@ namespace MessageCenter
 {
 	public sealed class Session
 	{
+		/// <summary>HKCU sub-key of the add-in's settings, and the value there holding the common profile password hash.</summary>
+		public const string CURRENT_SETTINGS_REG_PATH = @"Software\MessageCenter\Settings";
+		public const string COMMON_PASSWORD_KEY = "CommonPassword";
+
 		public event LogEventHandler LogInfo;
 
 		public event LogEventHandler LogWarning;

@@ -45,7 +45,7 @@ namespace MessageCenter
         private ActionForExistedFiles _actionForExistedFiles = ActionForExistedFiles.AppendTimeStamp;
         private ExportTarget _exportTarget;
         private ExportAttachmentsMode _exportAttachments = ExportAttachmentsMode.Nothing;
-        private ExportFormat _exportFormat = ExportFormat.ICS;
+        private ExportFormat _exportFormat = ExportFormat.MSG;
         private ExportName _exportName = new ExportName();
         private ExportHistory _history;
         private CompressOutput _compressOutput = new CompressOutput();
@@ -191,47 +191,47 @@ namespace MessageCenter
         {
             get
             {
-                if (_exportFormat == ExportFormat.CSV || _exportFormat == ExportFormat.CUSTOMCSV)
+                if (_exportFormat == ExportFormat.OUTLOOK || _exportFormat == ExportFormat.DELIMITEDTEXT)
                 {
                     return StringTable.StringAt281();
                 }
-                else if (_exportFormat == ExportFormat.PDFA)
+                else if (_exportFormat == ExportFormat.OUTLOOKTEMPLATE)
                 {
                     return StringTable.StringAt279();
                 }
-                else if (_exportFormat == ExportFormat.DAT)
+                else if (_exportFormat == ExportFormat.GIF)
                 {
                     return StringTable.StringAt127();
                 }
-                else if (_exportFormat == ExportFormat.MSG)
+                else if (_exportFormat == ExportFormat.HTML)
                 {
                     return StringTable.StringAt106();
                 }
-                else if (_exportFormat == ExportFormat.HTM)
+                else if (_exportFormat == ExportFormat.JPG)
                 {
                     return StringTable.StringAt124();
                 }
-                else if (_exportFormat == ExportFormat.VCF)
+                else if (_exportFormat == ExportFormat.MHT)
                 {
                     return StringTable.StringAt108();
                 }
-                else if (_exportFormat == ExportFormat.ICS)
+                else if (_exportFormat == ExportFormat.MSG)
                 {
                     return StringTable.StringAt277();
                 }
-                else if (_exportFormat == ExportFormat.RTF)
+                else if (_exportFormat == ExportFormat.TIFF)
                 {
                     return StringTable.StringAt128();
                 }
-                else if (_exportFormat == ExportFormat.TXT)
+                else if (_exportFormat == ExportFormat.AUTO)
                 {
                     return StringTable.StringAt618();
                 }
-                else if (_exportFormat == ExportFormat.PAPER || _exportFormat == ExportFormat.FROMTEMPLATE)
+                else if (_exportFormat == ExportFormat.PDF || _exportFormat == ExportFormat.PDFsingle)
                 {
                     return StringTable.StringAt54();
                 }
-                else if (_exportFormat == ExportFormat.AUTO)
+                else if (_exportFormat == ExportFormat.TXT)
                 {
                     return StringTable.StringAt280();
                 }
@@ -249,11 +249,11 @@ namespace MessageCenter
             {
                 if (value != _exportFormat)
                 {
-                    if (!(_exportFormat == ExportFormat.PAPER && value == ExportFormat.FROMTEMPLATE) &&
-                        !(_exportFormat == ExportFormat.FROMTEMPLATE && value == ExportFormat.PAPER))
+                    if (!(_exportFormat == ExportFormat.PDF && value == ExportFormat.PDFsingle) &&
+                        !(_exportFormat == ExportFormat.PDFsingle && value == ExportFormat.PDF))
                     {
-                        if ((_exportFormat == ExportFormat.PAPER ||
-                            _exportFormat == ExportFormat.FROMTEMPLATE) &&
+                        if ((_exportFormat == ExportFormat.PDF ||
+                            _exportFormat == ExportFormat.PDFsingle) &&
                             (ExportAttachments == ExportAttachmentsMode.Links ||
                             ExportAttachments == ExportAttachmentsMode.FollowingBody))
                         {
@@ -261,7 +261,7 @@ namespace MessageCenter
                             FormatProperties.Clear();
                         }
 
-                        if (value == ExportFormat.PAPER || value == ExportFormat.FROMTEMPLATE)
+                        if (value == ExportFormat.PDF || value == ExportFormat.PDFsingle)
                         {
                             FormatProperties.Clear();
                             FormatProperties = Factory.DefaultProperties(
@@ -275,12 +275,12 @@ namespace MessageCenter
                                     new Property(true, Localizer.AttsBeforeBody));
                             }
                         }
-                        else if (value == ExportFormat.CSV)
+                        else if (value == ExportFormat.OUTLOOK)
                         {
                             PropertyStorage propStorage = FormatProperties;
                             FillDefaultCSVProperties(ref propStorage);
                         }
-                        else if (value == ExportFormat.ICS)
+                        else if (value == ExportFormat.MSG)
                         {
                             FormatProperties.Clear();
                             FormatProperties.Add(
@@ -382,7 +382,7 @@ namespace MessageCenter
         {
             base.Load(node);
 
-            if (_exportFormat == ExportFormat.PAPER || _exportFormat == ExportFormat.FROMTEMPLATE)
+            if (_exportFormat == ExportFormat.PDF || _exportFormat == ExportFormat.PDFsingle)
             {
                 if (FormatProperties.Count == 0)
                 {
@@ -411,7 +411,7 @@ namespace MessageCenter
                     }
                 }
             }
-            else if (_exportFormat == ExportFormat.ICS)
+            else if (_exportFormat == ExportFormat.MSG)
             {
                 if (FormatProperties.Count == 0)
                 {
@@ -424,7 +424,7 @@ namespace MessageCenter
             }
             else if (_exportFormat == ExportFormat.CUSTOMCSV)
             {
-                _exportFormat = ExportFormat.CSV;
+                _exportFormat = ExportFormat.OUTLOOK;
                 PropertyStorage propStorage = FormatProperties;
                 FillDefaultCSVProperties(ref propStorage);
 
@@ -432,7 +432,7 @@ namespace MessageCenter
                     StringTable.StringAt607(),
                     StringTable.StringAt609());
             }
-            else if (_exportFormat == ExportFormat.CSV)
+            else if (_exportFormat == ExportFormat.OUTLOOK)
             {
                 if (FormatProperties.Count == 0)
                 {

@@ -32,7 +32,7 @@ namespace MessageCenter
 		/// Replaces each invalid file-name character with the given char. When no char is given, it
 		/// uses a table string instead.
 		/// </summary>
-		public static string RemoveFileNameIlegalChars(string subject, char? replacement)
+		public static string RemoveFileNameIlegalChars(string subject, char? replacement = null)
 		{
 			StringBuilder sb = new StringBuilder(subject);
 			foreach (char c in Path.GetInvalidFileNameChars())
@@ -43,7 +43,7 @@ namespace MessageCenter
 			return sb.ToString();
 		}
 
-		public static string RemovePathNameIlegalChars(string subject, char? replacement)
+		public static string RemovePathNameIlegalChars(string subject, char? replacement = null)
 		{
 			StringBuilder sb = new StringBuilder(subject);
 			foreach (char c in Path.GetInvalidPathChars())
@@ -222,7 +222,7 @@ namespace MessageCenter
 			{
 				if (rdoAttachments != null)
 				{
-					Marshal.ReleaseComObject(rdoAttachments);
+					MessageCenter.Utils.ComObject.Release(rdoAttachments);
 					rdoAttachments = null;
 				}
 			}
@@ -342,7 +342,7 @@ namespace MessageCenter
 					{
 						if (rdoAttachment != null)
 						{
-							Marshal.ReleaseComObject(rdoAttachment);
+							MessageCenter.Utils.ComObject.Release(rdoAttachment);
 							rdoAttachment = null;
 						}
 					}
@@ -369,12 +369,12 @@ namespace MessageCenter
 			{
 				if (rdoAttachment != null)
 				{
-					Marshal.ReleaseComObject(rdoAttachment);
+					MessageCenter.Utils.ComObject.Release(rdoAttachment);
 					rdoAttachment = null;
 				}
 				if (rdoAttachments != null)
 				{
-					Marshal.ReleaseComObject(rdoAttachments);
+					MessageCenter.Utils.ComObject.Release(rdoAttachments);
 					rdoAttachments = null;
 				}
 			}
@@ -481,7 +481,7 @@ namespace MessageCenter
 				{
 					if (rdoAttachment != null)
 					{
-						Marshal.ReleaseComObject(rdoAttachment);
+						MessageCenter.Utils.ComObject.Release(rdoAttachment);
 						rdoAttachment = null;
 					}
 				}

@@ -1223,7 +1223,7 @@ namespace MessageCenter
                                         {
                                             // Each COM item is released right away, so MAPI
                                             // objects do not build up during large deletions.
-                                            Marshal.ReleaseComObject(removeMail);
+                                            MessageCenter.Utils.ComObject.Release(removeMail);
                                             removeMail = null;
                                         }
                                     }
@@ -1251,7 +1251,7 @@ namespace MessageCenter
                                         {
                                             if (removeMail != null)
                                             {
-                                                Marshal.ReleaseComObject(removeMail);
+                                                MessageCenter.Utils.ComObject.Release(removeMail);
                                                 removeMail = null;
                                             }
                                         }
@@ -1278,7 +1278,7 @@ namespace MessageCenter
                                 {
                                     if (removeMail != null)
                                     {
-                                        Marshal.ReleaseComObject(removeMail);
+                                        MessageCenter.Utils.ComObject.Release(removeMail);
                                         removeMail = null;
                                     }
                                 }
@@ -1740,6 +1740,16 @@ namespace MessageCenter
                     this.m_profile = tempProfile;
                 }
             }
+        }
+
+        private void ExceptionHandler(string exceptionCommonMessage, Exception ex)
+        {
+            ExceptionAndProcessEverMessageProcessed(exceptionCommonMessage, ex);
+        }
+
+        private void ExceptionHandler(RDOMail processedMail, Exception ex)
+        {
+            ExceptionAndProcessEverMessageProcessed(processedMail, ex);
         }
 
         private void ExceptionAndProcessEverMessageProcessed(RDOMail processedMail, Exception ex)

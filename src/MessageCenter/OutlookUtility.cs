@@ -37,11 +37,11 @@ namespace MessageCenter
 			{
 				if (userProperty != null)
 				{
-					Marshal.ReleaseComObject((object)userProperty);
+					MessageCenter.Utils.ComObject.Release((object)userProperty);
 				}
 				if (userProperties != null)
 				{
-					Marshal.ReleaseComObject((object)userProperties);
+					MessageCenter.Utils.ComObject.Release((object)userProperties);
 				}
 			}
 		}
@@ -66,11 +66,11 @@ namespace MessageCenter
 			{
 				if (userProperty != null)
 				{
-					Marshal.ReleaseComObject((object)userProperty);
+					MessageCenter.Utils.ComObject.Release((object)userProperty);
 				}
 				if (userProperties != null)
 				{
-					Marshal.ReleaseComObject((object)userProperties);
+					MessageCenter.Utils.ComObject.Release((object)userProperties);
 				}
 			}
 		}
@@ -99,11 +99,11 @@ namespace MessageCenter
 			{
 				if (userProperty != null)
 				{
-					Marshal.ReleaseComObject((object)userProperty);
+					MessageCenter.Utils.ComObject.Release((object)userProperty);
 				}
 				if (userProperties != null)
 				{
-					Marshal.ReleaseComObject((object)userProperties);
+					MessageCenter.Utils.ComObject.Release((object)userProperties);
 				}
 			}
 		}
@@ -127,11 +127,11 @@ namespace MessageCenter
 			{
 				if (userProperty != null)
 				{
-					Marshal.ReleaseComObject((object)userProperty);
+					MessageCenter.Utils.ComObject.Release((object)userProperty);
 				}
 				if (userProperties != null)
 				{
-					Marshal.ReleaseComObject((object)userProperties);
+					MessageCenter.Utils.ComObject.Release((object)userProperties);
 				}
 			}
 		}
@@ -160,11 +160,11 @@ namespace MessageCenter
 			{
 				if (userProperty != null)
 				{
-					Marshal.ReleaseComObject((object)userProperty);
+					MessageCenter.Utils.ComObject.Release((object)userProperty);
 				}
 				if (userProperties != null)
 				{
-					Marshal.ReleaseComObject((object)userProperties);
+					MessageCenter.Utils.ComObject.Release((object)userProperties);
 				}
 			}
 		}

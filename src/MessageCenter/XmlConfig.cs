@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Xml;
 using Resources;
 
@@ -8,6 +9,9 @@ namespace MessageCenter
         public XmlConfig()
         {
         }
+
+        /// <summary>The export profiles that Load read, in file order.</summary>
+        public List<ExportProfile> Profiles { get; } = new List<ExportProfile>();
 
         /// <summary>
         /// Loads the whole file into a document and walks it from the document node, which is not
@@ -23,6 +27,13 @@ namespace MessageCenter
         public void Save(string path, XmlStreamer root)
         {
             var xd = new XmlDocument();
+            using (XmlWriter wr = xd.CreateNavigator().AppendChild())
+            {
+                wr.WriteStartElement(StringTable.StringAt671());
+                root.Save(wr);
+                wr.WriteEndElement();
+            }
+            xd.Save(path);
         }
 
         /// <summary>
@@ -33,7 +44,10 @@ namespace MessageCenter
         {
             XmlStreamer result = null;
             if (StringTable.StringAt671() == name)
+            {
                 result = new ExportProfile();
+                Profiles.Add((ExportProfile)result);
+            }
             return result;
         }
     }

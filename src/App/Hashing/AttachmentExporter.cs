@@ -226,7 +226,7 @@ namespace App.Hashing
 									// Each attachment's COM reference is released before moving
 									// on; the outer finally covers one left over after an
 									// exception.
-									Marshal.ReleaseComObject(attachment);
+									MessageCenter.Utils.ComObject.Release(attachment);
 									attachment = null;
 								}
 								continue;
@@ -256,7 +256,7 @@ namespace App.Hashing
 
 								if (attachment != null)
 								{
-									Marshal.ReleaseComObject(attachment);
+									MessageCenter.Utils.ComObject.Release(attachment);
 									attachment = null;
 								}
 								continue;
@@ -298,7 +298,7 @@ namespace App.Hashing
 
 										if (attachment != null)
 										{
-											Marshal.ReleaseComObject(attachment);
+											MessageCenter.Utils.ComObject.Release(attachment);
 											attachment = null;
 										}
 									}
@@ -308,7 +308,7 @@ namespace App.Hashing
 
 										if (attachment != null)
 										{
-											Marshal.ReleaseComObject(attachment);
+											MessageCenter.Utils.ComObject.Release(attachment);
 											attachment = null;
 										}
 
@@ -345,7 +345,7 @@ namespace App.Hashing
 					{
 						if (attachments != null)
 						{
-							Marshal.ReleaseComObject(attachments);
+							MessageCenter.Utils.ComObject.Release(attachments);
 							attachments = null;
 						}
 					}
@@ -357,7 +357,7 @@ namespace App.Hashing
 			{
 				if (attachment != null)
 				{
-					Marshal.ReleaseComObject(attachment);
+					MessageCenter.Utils.ComObject.Release(attachment);
 					attachment = null;
 				}
 			}

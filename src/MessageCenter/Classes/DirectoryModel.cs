@@ -114,7 +114,7 @@ namespace MessageCenter.Classes
                         finally
                         {
                             if (f != null)
-                                Marshal.ReleaseComObject(f);
+                                MessageCenter.Utils.ComObject.Release(f);
                             f = null;
                         }
                     }
@@ -133,7 +133,7 @@ namespace MessageCenter.Classes
                     // Each child folder is released in its own finally; only the collection is
                     // released here.
                     if (folders != null)
-                        Marshal.ReleaseComObject(folders);
+                        MessageCenter.Utils.ComObject.Release(folders);
                     folders = null;
                 }
             }

@@ -108,7 +108,7 @@ namespace MessageCenter.Classes
                             // Each COM folder is released as soon as its model is built, and the
                             // variable is reset so the next round cannot release it twice.
                             if (folder != null)
-                                Marshal.ReleaseComObject(folder);
+                                MessageCenter.Utils.ComObject.Release(folder);
                             folder = null;
                         }
                     }
@@ -122,13 +122,13 @@ namespace MessageCenter.Classes
                     // Root and collection are released even when reading them failed partway.
                     if (root != null)
                     {
-                        Marshal.ReleaseComObject(root);
+                        MessageCenter.Utils.ComObject.Release(root);
                         root = null;
                     }
 
                     if (folders != null)
                     {
-                        Marshal.ReleaseComObject(folders);
+                        MessageCenter.Utils.ComObject.Release(folders);
                         folders = null;
                     }
                 }

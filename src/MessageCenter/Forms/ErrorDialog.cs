@@ -154,7 +154,8 @@ namespace MessageCenter.Forms
             Abort,
             Retry,
             Ignore,
-            IgnoreAll
+            IgnoreAll,
+            None = Abort
         }
     }
 }

@@ -871,7 +871,7 @@ namespace MessageCenter.GUI
             //
             // _bindingSource
             //
-            this._bindingSource.DataSource = typeof(MessageCenter.GUI.ErrorDetails);
+            this._bindingSource.DataSource = typeof(MessageCenter.ErrorDetails);
             //
             // _dataGridViewInner
             //

@@ -17,7 +17,7 @@ namespace MessageCenter.Classes.Export
             return new char[] { '\"', '<', '>', '|', '\0', (Char)1, (Char)2, (Char)3, (Char)4, (Char)5, (Char)6, (Char)7, (Char)8, (Char)9, (Char)10, (Char)11, (Char)12, (Char)13, (Char)14, (Char)15, (Char)16, (Char)17, (Char)18, (Char)19, (Char)20, (Char)21, (Char)22, (Char)23, (Char)24, (Char)25, (Char)26, (Char)27, (Char)28, (Char)29, (Char)30, (Char)31 };
         }
 
-        public static bool IsPathRooted(string path)
+        public static bool IsPathRooted(this string path)
         {
             if (path == null || path.Length == 0)
                 return false;

@@ -26,6 +26,17 @@ namespace MessageCenter.Classes.Export
         }
 
         /// <summary>
+        /// The folder levels that the profile's output-folder template gives for the message;
+        /// none unless the profile asks for a generated tree.
+        /// </summary>
+        public string[] GetGeneratedFolderTree(ExportProfile profile, Redemption.RDOMail mail)
+        {
+            if (profile.OutputFolder.GenerateFolderTree != GenerateFolderTreeSelect.UseTemplate)
+                return new string[0];
+            return profile.OutputFolder.WizardNamingSchema.GenerateNameFields(mail);
+        }
+
+        /// <summary>
         /// Creates a new folder tree.
         /// </summary>
         /// <param name="arr">The string array that has the folder.</param>

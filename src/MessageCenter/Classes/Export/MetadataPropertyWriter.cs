@@ -60,7 +60,7 @@ namespace MessageCenter.Classes.Export
                     // Each recipient is released straight away so COM references do not pile up on
                     // large lists; recip is set to null so the finally block does not release it
                     // twice.
-                    Marshal.ReleaseComObject(recip);
+                    MessageCenter.Utils.ComObject.Release(recip);
                     recip = null;
                 }
                 writer = shellFile.Properties.GetPropertyWriter();
@@ -127,7 +127,7 @@ namespace MessageCenter.Classes.Export
             {
                 // The finally block releases every COM object and shell handle that is still held,
                 // whether the write succeeded or failed.
-                if (attas != null) Marshal.ReleaseComObject(attas);
+                if (attas != null) MessageCenter.Utils.ComObject.Release(attas);
                 if (shellFile != null)
                 {
                     shellFile.Dispose();
@@ -141,12 +141,12 @@ namespace MessageCenter.Classes.Export
                 }
                 if (recip != null)
                 {
-                    Marshal.ReleaseComObject(recip);
+                    MessageCenter.Utils.ComObject.Release(recip);
                     recip = null;
                 }
                 if (recips != null)
                 {
-                    Marshal.ReleaseComObject(recips);
+                    MessageCenter.Utils.ComObject.Release(recips);
                     recips = null;
                 }
             }

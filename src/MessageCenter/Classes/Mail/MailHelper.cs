@@ -87,10 +87,10 @@ namespace MessageCenter.Classes.Mail
 			{
 				// Released in reverse order of acquisition, and in finally so COM references are
 				// freed on both success and failure.
-				if (oEmail != null) Marshal.ReleaseComObject(oEmail);
-				if (oItems != null) Marshal.ReleaseComObject(oItems);
-				if (oDrafts != null) Marshal.ReleaseComObject(oDrafts);
-				if (oNS != null) Marshal.ReleaseComObject(oNS);
+				if (oEmail != null) MessageCenter.Utils.ComObject.Release(oEmail);
+				if (oItems != null) MessageCenter.Utils.ComObject.Release(oItems);
+				if (oDrafts != null) MessageCenter.Utils.ComObject.Release(oDrafts);
+				if (oNS != null) MessageCenter.Utils.ComObject.Release(oNS);
 			}
 		}
 

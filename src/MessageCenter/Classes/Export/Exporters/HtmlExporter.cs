@@ -255,7 +255,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         attachmentLine.Append(HEADER_SENDER_SEPARATOR);
                         if (attachment != null)
                         {
-                            Marshal.ReleaseComObject(attachment);
+                            MessageCenter.Utils.ComObject.Release(attachment);
                         }
                     }
                     attachmentString = attachmentLine.ToString();
@@ -279,7 +279,7 @@ namespace MessageCenter.Classes.Export.Exporters
             {
                 if (attachments != null)
                 {
-                    Marshal.ReleaseComObject(attachments);
+                    MessageCenter.Utils.ComObject.Release(attachments);
                 }
             }
 

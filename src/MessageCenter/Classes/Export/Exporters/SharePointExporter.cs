@@ -47,7 +47,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     {
                         Uri uri = new Uri(profile.SharePointURL);
 
-                        string generatedTree = folderGenerator.GetGeneratedFolderTree(profile, mail);
+                        string[] generatedTree = folderGenerator.GetGeneratedFolderTree(profile, mail);
                         string folder_url = folderGenerator.MakeFolderTree(generatedTree, true);
                         // Without compression, the message file and each attachment are uploaded
                         // one by one, and then resultPath is deleted.
