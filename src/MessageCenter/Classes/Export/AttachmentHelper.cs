@@ -196,7 +196,7 @@ namespace MessageCenter.Classes.Export
                                 // the variable and would leak the reference.
                                 if (null != Attachment)
                                 {
-                                    System.Runtime.InteropServices.MessageCenter.Utils.ComObject.Release(Attachment);
+                                    MessageCenter.Utils.ComObject.Release(Attachment);
                                     Attachment = null;
                                 }
                                 continue;
@@ -218,7 +218,7 @@ namespace MessageCenter.Classes.Export
                                 catch { }
                                 if (null != Attachment)
                                 {
-                                    System.Runtime.InteropServices.MessageCenter.Utils.ComObject.Release(Attachment);
+                                    MessageCenter.Utils.ComObject.Release(Attachment);
                                     Attachment = null;
                                 }
                                 continue;
@@ -256,7 +256,7 @@ namespace MessageCenter.Classes.Export
                                         //for RDOAttachment
                                         if (null != Attachment)
                                         {
-                                            System.Runtime.InteropServices.MessageCenter.Utils.ComObject.Release(Attachment);
+                                            MessageCenter.Utils.ComObject.Release(Attachment);
                                             Attachment = null;
                                         }
                                         break;
@@ -265,7 +265,7 @@ namespace MessageCenter.Classes.Export
                                     //for RDOAttachment
                                     if (null != Attachment)
                                     {
-                                        System.Runtime.InteropServices.MessageCenter.Utils.ComObject.Release(Attachment);
+                                        MessageCenter.Utils.ComObject.Release(Attachment);
                                         Attachment = null;
                                     }
                                     break;
@@ -299,7 +299,7 @@ namespace MessageCenter.Classes.Export
                         // cancellation propagates.
                         if (null != attachments)
                         {
-                            System.Runtime.InteropServices.MessageCenter.Utils.ComObject.Release(attachments);
+                            MessageCenter.Utils.ComObject.Release(attachments);
                             attachments = null;
                         }
                     }
@@ -310,7 +310,7 @@ namespace MessageCenter.Classes.Export
             {
                 if (null != Attachment)
                 {
-                    System.Runtime.InteropServices.MessageCenter.Utils.ComObject.Release(Attachment);
+                    MessageCenter.Utils.ComObject.Release(Attachment);
                     Attachment = null;
                 }
             }

@@ -1,0 +1,4 @@
+namespace MessageCenter.GUI
+{
+	public delegate void ProcessEventHandler(object sender, ProcessLoopEventArgs e);
+}

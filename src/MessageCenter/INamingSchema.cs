@@ -1,0 +1,7 @@
+namespace MessageCenter
+{
+	/// <summary>Marks a naming schema (BaseNamingSchema and its kinds).</summary>
+	public interface INamingSchema
+	{
+	}
+}

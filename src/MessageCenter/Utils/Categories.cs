@@ -1,0 +1,8 @@
+namespace MessageCenter.Utils
+{
+	/// <summary>Log scope names shared by several classes.</summary>
+	public static class Categories
+	{
+		public const string Export = "Export";
+	}
+}
