@@ -569,6 +569,11 @@ namespace MessageCenter
 						i++;
 					}
 				}
+				else if (ActionForExistedFiles.AppendTimeStamp == action)
+				{
+					string stamped = Path.Combine(Path.GetDirectoryName(filename), Path.GetFileNameWithoutExtension(filename) + StringTable.StringAt63() + DateTime.Now.ToString("yyyyMMddHHmmssfff") + Path.GetExtension(filename));
+					saveFileName = File.Exists(stamped) ? GetFileName(stamped, ActionForExistedFiles.AddSuffix) : stamped;
+				}
 			}
 			else
             {

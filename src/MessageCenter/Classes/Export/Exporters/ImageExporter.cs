@@ -44,9 +44,10 @@ namespace MessageCenter.Classes.Export.Exporters
                     throw new CancelExportException();
                 }
 
-                using (Metafile metafile = new Metafile(new IntPtr(handle), true))
+                // Mono cannot save a Metafile as a raster image; the helper gives the page's image.
+                using (System.Drawing.Image image = Encryptomatic.SmartFormats.MetafileHelper.ToImage(handle))
                 {
-                    metafile.Save(filename, format);
+                    image.Save(filename, format);
                 }
                 MessageCenter.Utils.Folders.Delete(Path.GetDirectoryName(htmlFilename), true);               
             }
