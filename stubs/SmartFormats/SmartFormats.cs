@@ -74,10 +74,12 @@ namespace Encryptomatic.SmartFormats
             return new ConvData();
         }
 
-        /// <summary>The library's default properties of a format: its converters have none.</summary>
+        /// <summary>The library's default properties of a format: the PDF converter's one flag, off (the code asks for PDF only).</summary>
         public static PropertyStorage DefaultProperties(string format)
         {
-            return new PropertyStorage();
+            var properties = new PropertyStorage();
+            properties.Add(BasicConstants.Prop_EmbedAttach, new Property(false, "Attachment pages before body"));
+            return properties;
         }
     }
 

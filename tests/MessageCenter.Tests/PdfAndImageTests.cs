@@ -14,11 +14,13 @@ namespace MessageCenter.Tests
 
         public PdfAndImageTests(AddInFixture fx) { this.fx = fx; }
 
-        private string[] Export(ExportFormat format, string pattern)
+        private string[] Export(ExportFormat format, string pattern, ExportAttachmentsMode attachments = ExportAttachmentsMode.Nothing, params string[] subjects)
         {
             string output = AddInFixture.NewFolder();
-            fx.Select("Plain text", "Notes attached");
-            fx.AddIn.ExportSelection(fx.Application, StartTests.SavedAndLoaded(StartTests.Profile(format, output)));
+            ExportProfile profile = StartTests.Profile(format, output);
+            profile.ExportAttachments = attachments;
+            fx.Select(subjects.Length > 0 ? subjects : new[] { "Plain text", "Notes attached" });
+            fx.AddIn.ExportSelection(fx.Application, StartTests.SavedAndLoaded(profile));
             return Directory.GetFiles(output, pattern).OrderBy(f => f).ToArray();
         }
 
@@ -36,6 +38,14 @@ namespace MessageCenter.Tests
             Assert.Equal(2, pdfs.Length);
             Assert.Single(pdfs, f => Text(f).Contains("Plain text message") && Text(f).Contains("this is a plain text body."));
             Assert.Single(pdfs, f => Text(f).Contains("Notes attached") && Text(f).Contains("The notes are attached."));
+        }
+
+        [Fact]
+        public void PdfAddsAnAttachmentAsPagesAfterTheBody()
+        {
+            string text = Text(Assert.Single(Export(ExportFormat.PDF, "*.pdf", ExportAttachmentsMode.IncludeAsPdfPages, "Notes attached")));
+
+            Assert.True(text.IndexOf("The notes are attached.") < text.IndexOf("Meeting notes: ship on Friday."), text);
         }
 
         [Fact]
