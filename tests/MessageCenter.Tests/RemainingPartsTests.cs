@@ -28,12 +28,12 @@ namespace MessageCenter.Tests
         }
 
         /// <summary>Runs act on the first open form of type T once a modal loop shows it.</summary>
-        private static Timer OnDialog<T>(Action<T> act) where T : Form
+        private static Timer OnDialog<T>(Action<T> act, string typeName = null) where T : Form
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => typeName == null || f.GetType().Name == typeName);
                 if (form == null || !form.Visible) return;
                 timer.Stop();
                 act(form);
@@ -223,6 +223,50 @@ namespace MessageCenter.Tests
             string name = NormalizeNaming.NormalizationFileNameFromArray(schema.GenerateNameFields(mail));
             Assert.Equal("Report_Plain text message", name);
             Assert.Equal(new[] { name + ".msg" }, Directory.GetFiles(output).Select(Path.GetFileName));
+        }
+    
+        [Fact]
+        public void ThePrinterPromptListsTheInstalledPrintersAndReturnsTheChoice()
+        {
+            string[] installed = System.Drawing.Printing.PrinterSettings.InstalledPrinters.Cast<string>().ToArray();
+            string[] listed = null;
+            using (OnDialog<PrinterPrompt>(prompt =>
+            {
+                ComboBox list = Field<ComboBox>(prompt, "printerSelect");
+                listed = list.Items.Cast<string>().ToArray();
+                list.SelectedIndex = list.Items.Count - 1;
+                prompt.AcceptButton.PerformClick();
+            }))
+            using (PrinterPrompt dialog = new PrinterPrompt())
+            {
+                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+                Assert.Equal(installed, listed);
+                Assert.Equal(installed.LastOrDefault(), dialog.PrinterName);
+            }
+        }
+
+        [Fact]
+        public void PrintingStopsAtAPrinterThatIsNotInstalled()
+        {
+            // The profile's printer is checked before anything prints (NativeMethods.ValidatePrinter).
+            ExportProfile profile = StartTests.Profile(ExportFormat.PRINTER, AddInFixture.NewFolder());
+            profile.FormatProperties.Add("PrinterName", new Encryptomatic.Toys.Property("Office Laser"));
+            profile.FormatProperties.Add("Printer", new Encryptomatic.Toys.Property("Office Laser"));
+            string spool = Path.Combine(Path.GetTempPath(), "printer");
+            int spooled = Directory.Exists(spool) ? Directory.GetFiles(spool).Length : 0;
+            fx.Select("Plain text");
+            fx.AddIn.ExportSelection(fx.Application, profile);
+            Assert.Equal(spooled, Directory.Exists(spool) ? Directory.GetFiles(spool).Length : 0);
+
+            // Both twins refuse the printer at the installed-printers check, before WMI and winspool.
+            foreach (string type in new[] { "App.Hashing.NativeMethods", "MessageCenter.Printes" })
+            {
+                object[] args = { profile, null, null };
+                MethodInfo check = typeof(Session).Assembly.GetType(type).GetMethods().First(m => m.Name == "ValidatePrinter" || m.Name == "BeforePrintMessages");
+                Assert.False((bool)check.Invoke(null, args));
+                Assert.Null(args[1]);
+                Assert.Contains("Office Laser", (string)args[2]);
+            }
         }
     }
 }

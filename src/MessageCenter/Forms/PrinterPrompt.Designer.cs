@@ -5,7 +5,7 @@ namespace MessageCenter.Forms
 
 	using Resources;
 
-	public class PrinterPrompt : Form
+	public partial class PrinterPrompt : Form
 	{
 		// Required designer variable.
 		private IContainer components;
