@@ -268,5 +268,61 @@ namespace MessageCenter.Tests
                 Assert.Contains("Office Laser", (string)args[2]);
             }
         }
+
+        [Fact]
+        public void AnArchiveShortcutIsExportedAsItIsWithoutAVaultLicence()
+        {
+            RDOMail shortcut = Session.Instance.RDOSession.GetDefaultFolder(rdoDefaultFolders.olFolderDrafts).Items.Add("IPM.Note.EnterpriseVault.Shortcut");
+            shortcut.Subject = "Archived report";
+            shortcut.Body = "Shortcut to the archived original.";
+            shortcut.Save();
+            string output = AddInFixture.NewFolder();
+            try
+            {
+                Assert.True(MessageCenter.EnterpriseVault.VaultManager.Instance.IsArchived(shortcut.MessageClass));
+                Assert.False(MessageCenter.License.LicManager.VaultEnabled);
+                fx.Application.ActiveExplorer().ClearSelection();
+                fx.Application.ActiveExplorer().AddToSelection(fx.Application.Session.GetItemFromID(shortcut.EntryID));
+
+                fx.AddIn.ExportSelection(fx.Application, StartTests.Profile(ExportFormat.MSG, output));
+
+                using (var msg = new MsgReader.Outlook.Storage.Message(Assert.Single(Directory.GetFiles(output))))
+                    Assert.Equal("Shortcut to the archived original.", msg.BodyText.Trim());
+                // Not extracted, so not deleted either.
+                Assert.Equal("Archived report", Session.Instance.RDOSession.GetMessageFromID(shortcut.EntryID).Subject);
+            }
+            finally
+            {
+                shortcut.Delete();
+            }
+        }
+
+        [Fact]
+        public void ExportHelpersKeepTheSourceMessageAsItWas()
+        {
+            // HtmlExporter's sequence around SaveAs: the processed mark is taken off and put back.
+            Outlook.MailItem item = (Outlook.MailItem)fx.Inbox.Items[1];
+            string name = MEUserProperties.ME_PROCESSED_PROPERTY_NAME;
+            OutlookUtility.SetUserProperty(item, name, MEUserProperties.ME_PROCESSED_PROPERTY_VALUE);
+            string userData = OutlookUtility.GetUserProperty(item, name);
+            OutlookUtility.RemoveUserProperty(item, name);
+            Assert.Null(item.UserProperties.Find(name));
+            OutlookUtility.SetUserProperty(item, name, userData);
+            Assert.Equal(MEUserProperties.ME_PROCESSED_PROPERTY_VALUE, OutlookUtility.GetUserProperty(item, name));
+
+            // A text export without header writes the body of MailHelper.CopyMailWithBody's copy.
+            string output = AddInFixture.NewFolder();
+            ExportProfile profile = StartTests.Profile(ExportFormat.TXT, output);
+            profile.IncludeMailHeader = false;
+            fx.Select("Plain text");
+            RDOMail mail = Session.Instance.RDOSession.GetMessageFromID(((Outlook.MailItem)fx.Application.ActiveExplorer().Selection[1]).EntryID);
+            string drafts = Path.Combine(fx.MailboxRoot, "Mailbox", "Drafts");
+            int draftCount = Directory.Exists(drafts) ? Directory.GetFiles(drafts).Length : 0;
+
+            fx.AddIn.ExportSelection(fx.Application, profile);
+
+            Assert.Equal(mail.Body, File.ReadAllText(Assert.Single(Directory.GetFiles(output))));
+            Assert.Equal(draftCount, Directory.Exists(drafts) ? Directory.GetFiles(drafts).Length : 0);
+        }
     }
 }
