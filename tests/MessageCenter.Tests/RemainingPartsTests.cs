@@ -89,8 +89,7 @@ namespace MessageCenter.Tests
                     FolderItem item = Assert.Single(picked);
                     Assert.Equal("2019", item.Name);
                     Assert.True(item.WithSubfolders);
-                    Assert.Equal(Path.Combine(store, "2019"), Path.Combine(fx.MailboxRoot, Encoding.UTF8.GetString(
-                        Enumerable.Range(0, item.EID.Length / 2).Select(i => Convert.ToByte(item.EID.Substring(2 * i, 2), 16)).ToArray())));
+                    Assert.Equal(Session.Instance.RDOSession.Stores[2].IPMRootFolder.Folders[1].EntryID, item.EID);
 
                     ExportProfile profile = StartTests.SavedAndLoaded(new ExportProfile { PredefinedFolders = picked });
                     Assert.Equal(new[] { "2019/" + item.EID + "/True" },
