@@ -903,7 +903,7 @@ namespace MessageCenter.GUI
             //
             // dataTimeDataGridViewTextBoxColumn
             //
-            this.dataTimeDataGridViewTextBoxColumn.FieldName = "SenderName";
+            this.dataTimeDataGridViewTextBoxColumn.FieldName = "From";
             this.dataTimeDataGridViewTextBoxColumn.Name = "dataTimeDataGridViewTextBoxColumn";
             this.dataTimeDataGridViewTextBoxColumn.OptionsColumn.ReadOnly = true;
             this.dataTimeDataGridViewTextBoxColumn.Visible = true;
@@ -911,7 +911,7 @@ namespace MessageCenter.GUI
             //
             // messageDataGridViewTextBoxColumn
             //
-            this.messageDataGridViewTextBoxColumn.FieldName = "Message";
+            this.messageDataGridViewTextBoxColumn.FieldName = "Details";
             this.messageDataGridViewTextBoxColumn.Name = "messageDataGridViewTextBoxColumn";
             this.messageDataGridViewTextBoxColumn.OptionsColumn.ReadOnly = true;
             this.messageDataGridViewTextBoxColumn.Visible = true;
