@@ -1781,8 +1781,8 @@ namespace MessageCenter
 
         /// <summary>
         /// This dialog decides how the run continues. While stopping, the current message is queued
-        /// for a re-run and skipped. "None" cancels the whole export. "Ignore" skips only this
-        /// message. Any other result returns normally.
+        /// for a re-run and skipped. "None" cancels the whole export. "Ignore" and "Ignore all" skip
+        /// only this message. "Retry" returns normally, and the caller tries again.
         /// </summary>
         private void ExceptionAndProcessEverMessageProcessed(string exceptionCommonMessage, Exception ex)
         {
@@ -1808,7 +1808,7 @@ namespace MessageCenter
             {
                 throw new CancelExportException();
             }
-            else if (ErrorDialog.ErrorDialogResult.Ignore == result)
+            else if (ErrorDialog.ErrorDialogResult.Ignore == result || ErrorDialog.ErrorDialogResult.IgnoreAll == result)
             {
                 throw new CancelExportMessageException();
             }

@@ -77,6 +77,12 @@ namespace MessageCenter.Tests
             return MimeMessage.Load(new DirectoryInfo(sent).GetFiles("*.eml").OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
         }
 
+        private int LastSentCount()
+        {
+            string sent = Path.Combine(fx.MailboxRoot, "Mailbox", "Sent Items");
+            return Directory.Exists(sent) ? Directory.GetFiles(sent, "*.eml").Length : 0;
+        }
+
         [Fact]
         public void AFailedMessageIsListedWithItsErrorAndRetryExportsItOnceItCan()
         {
@@ -140,6 +146,7 @@ namespace MessageCenter.Tests
 
         [Theory]
         [InlineData("_btnIgnore", true)]
+        [InlineData("_btnIgnoreAll", true)]
         [InlineData("_btnAbort", false)]
         public void TheErrorDialogSkipsTheMessageOrCancelsTheRun(string button, bool goesOn)
         {
@@ -159,6 +166,8 @@ namespace MessageCenter.Tests
             finally
             {
                 Session.Instance.ProcessLoop -= record;
+                // "Ignore all" sticks for the process; later tests get the dialog again.
+                typeof(ErrorDialog).GetField("ignoreAll", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             }
 
             // The step after each message names it: only Ignore gets to the second one.
@@ -191,12 +200,6 @@ namespace MessageCenter.Tests
             Assert.Contains("disk gone", shown);
             // "Send report" was left checked.
             Assert.Equal(sent + 1, LastSentCount());
-        }
-
-        private int LastSentCount()
-        {
-            string sent = Path.Combine(fx.MailboxRoot, "Mailbox", "Sent Items");
-            return Directory.Exists(sent) ? Directory.GetFiles(sent, "*.eml").Length : 0;
         }
 
         [Fact]
