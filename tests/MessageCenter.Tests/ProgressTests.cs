@@ -77,7 +77,7 @@ namespace MessageCenter.Tests
             return MimeMessage.Load(new DirectoryInfo(sent).GetFiles("*.eml").OrderBy(f => f.LastWriteTimeUtc).Last().FullName);
         }
 
-        private int LastSentCount()
+        private int SentCount()
         {
             string sent = Path.Combine(fx.MailboxRoot, "Mailbox", "Sent Items");
             return Directory.Exists(sent) ? Directory.GetFiles(sent, "*.eml").Length : 0;
@@ -170,7 +170,7 @@ namespace MessageCenter.Tests
                 typeof(ErrorDialog).GetField("ignoreAll", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             }
 
-            // The step after each message names it: only Ignore gets to the second one.
+            // The step after each message names it: the Ignores go on to the second one, Abort ends the run.
             Assert.Equal(goesOn, steps.Contains("Plain text message"));
             Assert.Equal(0, ProgressDialog.ErrorsCount);
         }
@@ -179,7 +179,7 @@ namespace MessageCenter.Tests
         public void AnErrorShowsTheCrashDialogWhichSendsTheReport()
         {
             string shown = null;
-            int sent = LastSentCount();
+            int sent = SentCount();
             // Unlike the fixture's host, this one lets the crash dialog show.
             LogEventHandler pass = (s, e) => e.Pass = true;
             Session.Instance.LogWarning += pass;
@@ -199,7 +199,7 @@ namespace MessageCenter.Tests
 
             Assert.Contains("disk gone", shown);
             // "Send report" was left checked.
-            Assert.Equal(sent + 1, LastSentCount());
+            Assert.Equal(sent + 1, SentCount());
         }
 
         [Fact]
