@@ -75,8 +75,8 @@ namespace MessageCenter.Utils
 		/// <summary>One archive per message.</summary>
 		PerEmail,
 		IndividualFile = PerEmail,
-		/// <summary>The per-message archive is what SharePoint receives.</summary>
-		ToZipBySaveFormat,
+		/// <summary>PerEmail under its SharePoint name: the per-message archive is what SharePoint receives.</summary>
+		ToZipBySaveFormat = PerEmail,
 		/// <summary>The combined output file's folder goes into the archive.</summary>
 		Files2Zip,
 		/// <summary>The folder tree is built and each message written to a fresh temp folder.</summary>
