@@ -80,7 +80,7 @@ namespace MessageCenter.Classes.Export
 
 					// Even the configured fallback may be empty, so a fixed name is used as a last
 					// resort.
-					if (exportName == StringTable.StringAt27())
+					if (string.IsNullOrEmpty(exportName))
 					{
 						exportName = StringTable.StringAt412();
 					}
