@@ -63,15 +63,15 @@ namespace MessageCenter.Tests
             return new CustomNameField { Text = text };
         }
 
-        /// <summary>Closes the next modal form of type T from the message loop it runs in.</summary>
-        private static void CloseWhenShown<T>(Action<T> close) where T : Form
+        /// <summary>Closes the next modal forms of type T from the message loop they run in.</summary>
+        private static void CloseWhenShown<T>(Action<T> close, int times = 1) where T : Form
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.DialogResult == DialogResult.None);
                 if (form == null) return;
-                timer.Dispose();
+                if (--times == 0) timer.Dispose();
                 close(form);
             };
             timer.Start();
