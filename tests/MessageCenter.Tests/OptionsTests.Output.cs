@@ -17,9 +17,9 @@ namespace MessageCenter.Tests
         private const string Notes = "Meeting notes: ship on Friday.";
 
         /// <summary>A profile whose messages are named after their subject.</summary>
-        private static ExportProfile BySubject(ExportFormat format = ExportFormat.TXT)
+        private static ExportProfile BySubject()
         {
-            ExportProfile profile = Profile(format);
+            ExportProfile profile = Profile();
             WizardNamingSchema wizard = profile.ExportName.WizardAdvancedNamingSchema;
             wizard.ActiveFields = new NSField[] { Field<SubjectNSField>(wizard) };
             return profile;
