@@ -162,6 +162,22 @@ namespace MessageCenter.Tests
         }
 
         [Fact]
+        public void FolderToZipPutsEachMessagesArchiveInItsTreeFolder()
+        {
+            ExportProfile profile = BySubject();
+            profile.CompressOutput.CompressMethod = CompressZipMethod.Folder2Zip;
+            profile.OutputFolder.GenerateFolderTree = GenerateFolderTreeSelect.UseTemplate;
+            WizardNamingSchema template = profile.OutputFolder.WizardNamingSchema;
+            template.ActiveFields = new NSField[] { Field<FromNameNSField>(template) };
+
+            string[] files = Files(Export(profile, "Notes attached", "Plain text"));
+
+            Assert.Equal(2, files.Length);
+            Assert.All(files, f => Assert.EndsWith(".zip", f));
+            Assert.All(files, f => Assert.Contains(Path.DirectorySeparatorChar, f));
+        }
+
+        [Fact]
         public void HistoryRecordsTheExportedMessageAndMarksItInTheMailbox()
         {
             string subject = AddMessage("plain-text.eml", "History copy");

@@ -77,10 +77,10 @@ namespace MessageCenter.Utils
 		IndividualFile = PerEmail,
 		/// <summary>PerEmail under its SharePoint name: the per-message archive is what SharePoint receives.</summary>
 		ToZipBySaveFormat = PerEmail,
-		/// <summary>The combined output file's folder goes into the archive.</summary>
-		Files2Zip,
-		/// <summary>The folder tree is built and each message written to a fresh temp folder.</summary>
-		Folder2Zip,
+		/// <summary>Global as the finalize step names it: the combined output file also goes into the predefined archive.</summary>
+		Files2Zip = Global,
+		/// <summary>PerEmail with the generated folder tree: each message's archive lands in its tree folder.</summary>
+		Folder2Zip = PerEmail,
 	}
 
 	public enum ActionForExistedFiles
