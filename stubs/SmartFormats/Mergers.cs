@@ -65,7 +65,8 @@ namespace Encryptomatic.SmartFormats.Mergers
             var added = new HashSet<string>();
             foreach (Match match in Reference.Matches(html))
             {
-                string reference = match.Groups[1].Value;
+                // An attribute value may hold character references (&#47; etc.), as HTML allows.
+                string reference = System.Net.WebUtility.HtmlDecode(match.Groups[1].Value);
                 Uri uri;
                 if (!Uri.TryCreate(reference, UriKind.Relative, out uri) || !added.Add(reference))
                 {

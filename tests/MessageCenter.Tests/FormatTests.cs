@@ -1,0 +1,170 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using MessageCenter.GUI;
+using MessageCenter.Utils;
+using MimeKit;
+using Xunit;
+using Outlook = Microsoft.Office.Interop.Outlook;
+
+namespace MessageCenter.Tests
+{
+    /// <summary>Each export format through MailExporter as the add-in joins it, read back from the output folder.</summary>
+    [Collection("AddIn")]
+    public class FormatTests
+    {
+        private const string Html = "HTML with an inline image", Plain = "Plain text message", Notes = "Notes attached";
+        private readonly AddInFixture fx;
+
+        public FormatTests(AddInFixture fx) { this.fx = fx; }
+
+        /// <summary>A profile for the format into a new folder, files named after the subject.</summary>
+        private static ExportProfile Profile(ExportFormat format)
+        {
+            ExportProfile profile = StartTests.Profile(format, AddInFixture.NewFolder());
+            profile.ExportName.WizardAdvancedNamingSchema.ActiveFields = new NSField[] { new SubjectNSField() };
+            return profile;
+        }
+
+        /// <summary>Exports the inbox messages with these subjects; gives the output folder's file names.</summary>
+        private string[] Export(ExportProfile profile, params string[] subjects)
+        {
+            fx.Select(subjects);
+            fx.AddIn.ExportSelection(fx.Application, profile);
+            return Names(profile);
+        }
+
+        private static string[] Names(ExportProfile profile)
+        {
+            return Directory.GetFiles(profile.OutputFolder.PredefinedFolder).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+        }
+
+        private static string Out(ExportProfile profile, string name)
+        {
+            return Path.Combine(profile.OutputFolder.PredefinedFolder, name);
+        }
+
+        [Fact]
+        public void MsgWritesOneMessageFileEachWithItsAttachment()
+        {
+            ExportProfile profile = Profile(ExportFormat.MSG);
+
+            Assert.Equal(new[] { Notes + ".msg", Plain + ".msg" }, Export(profile, Notes, Plain));
+            using (var msg = new MsgReader.Outlook.Storage.Message(Out(profile, Notes + ".msg")))
+            {
+                Assert.Equal(Notes, msg.Subject);
+                Assert.Equal("notes.txt", ((MsgReader.Outlook.Storage.Attachment)msg.Attachments.Single()).FileName);
+            }
+        }
+
+        [Fact]
+        public void OutlookTemplateWritesEachMessageAsMime()
+        {
+            ExportProfile profile = Profile(ExportFormat.OUTLOOKTEMPLATE);
+
+            Assert.Equal(new[] { Html + profile.ExportExtension, Plain + profile.ExportExtension }, Export(profile, Html, Plain));
+            Assert.Equal(Plain, MimeMessage.Load(Out(profile, Plain + profile.ExportExtension)).Subject);
+        }
+
+        [Fact]
+        public void MhtHoldsThePageWithTheHeaderAndItsImage()
+        {
+            ExportProfile profile = Profile(ExportFormat.MHT);
+
+            Assert.Equal(new[] { Html + ".mht", Plain + ".mht" }, Export(profile, Html, Plain));
+            MimeMessage mht = MimeMessage.Load(Out(profile, Html + ".mht"));
+            Assert.Contains("<b>Subject:</b> " + Html, mht.HtmlBody);
+            MimePart image = mht.BodyParts.OfType<MimePart>().Single(p => p.ContentType.IsMimeType("image", "png"));
+            Assert.Contains(image.ContentLocation.OriginalString, WebUtility.HtmlDecode(mht.HtmlBody));
+        }
+
+        [Fact]
+        public void HtmlWritesThePageWithTheHeaderAndItsImagesBeside()
+        {
+            ExportProfile profile = Profile(ExportFormat.HTML);
+
+            Assert.Equal(new[] { Html + ".html", Plain + ".html" }, Export(profile, Html, Plain));
+            string page = WebUtility.HtmlDecode(File.ReadAllText(Out(profile, Html + ".html")));
+            Assert.Contains("<b>Subject:</b> " + Html, page);
+            string image = Assert.Single(Directory.GetFiles(Out(profile, Html), "*.png"));
+            Assert.Contains("src=\"" + Html + "/" + Path.GetFileName(image) + "\"", page);
+        }
+
+        [Fact]
+        public void TxtWritesTheHeaderAndBodyOfEachMessage()
+        {
+            ExportProfile profile = Profile(ExportFormat.TXT);
+
+            Assert.Equal(new[] { Html + ".txt", Plain + ".txt" }, Export(profile, Html, Plain));
+            string text = File.ReadAllText(Out(profile, Plain + ".txt"));
+            Assert.Contains(Plain, text);
+            Assert.Contains("this is a plain text body.", text);
+        }
+
+        [Fact]
+        public void MboxAppendsEveryMessageToOneFile()
+        {
+            ExportProfile profile = Profile(ExportFormat.MBOX);
+
+            Assert.Equal(new[] { Html }, Export(profile, Html, Plain));
+            Assert.Equal(new[] { Html, Plain }, Mbox(Out(profile, Html)));
+        }
+
+        private static List<string> Mbox(string path)
+        {
+            var subjects = new List<string>();
+            using (FileStream stream = File.OpenRead(path))
+            {
+                var parser = new MimeParser(stream, MimeFormat.Mbox);
+                while (!parser.IsEndOfStream)
+                    subjects.Add(parser.ParseMessage().Subject);
+            }
+            return subjects;
+        }
+
+        [Theory]
+        [InlineData(ExportFormat.OUTLOOK)]
+        [InlineData(ExportFormat.DELIMITEDTEXT)]
+        public void DelimitedTextWritesAHeaderRowThenARowPerMessage(ExportFormat format)
+        {
+            ExportProfile profile = Profile(format);
+
+            Assert.Equal(new[] { Html + profile.ExportExtension }, Export(profile, Html, Plain));
+            string[] rows = Records(File.ReadAllText(Out(profile, Html + profile.ExportExtension)));
+            Assert.Equal(3, rows.Length);
+            Assert.DoesNotContain(Html, rows[0]);
+            Assert.Contains("\"" + Html + "\"", rows[1]);
+            Assert.Contains("\"" + Plain + "\"", rows[2]);
+        }
+
+        // The records of a delimited text: line breaks inside quotes stay in their field.
+        private static string[] Records(string text)
+        {
+            var records = new List<string>();
+            var record = new StringBuilder();
+            bool quoted = false;
+            foreach (char c in text.Replace("\r\n", "\n"))
+            {
+                if (c == '"') quoted = !quoted;
+                if (c == '\n' && !quoted)
+                {
+                    records.Add(record.ToString());
+                    record.Clear();
+                }
+                else record.Append(c);
+            }
+            if (record.Length > 0) records.Add(record.ToString());
+            return records.ToArray();
+        }
+
+        [Fact]
+        public void CsvReturnsBeforeWriting()
+        {
+            ExportProfile profile = Profile(ExportFormat.CSV);
+
+            Assert.Empty(Export(profile, Html, Plain));
+        }
+    }
+}
