@@ -166,5 +166,32 @@ namespace MessageCenter.Tests
 
             Assert.Empty(Export(profile, Html, Plain));
         }
+
+        // No printer is installed here (and winspool and WMI are Windows-only), so the printer set-up
+        // refuses: its error is shown and the run is cancelled before RDOMail.PrintOut.
+        [Fact]
+        public void PrinterStopsAtThePrinterSetUpHere()
+        {
+            ExportProfile profile = Profile(ExportFormat.PRINTER);
+            string spool = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "printer")).FullName;
+            int printed = Directory.GetFiles(spool).Length;
+            var shown = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                    {
+                        shown.Add(form.GetType().Name);
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                Export(profile, Html, Plain);
+            }
+
+            Assert.Equal("MessageBoxForm", Assert.Single(shown));
+            Assert.Equal(printed, Directory.GetFiles(spool).Length);
+        }
     }
 }

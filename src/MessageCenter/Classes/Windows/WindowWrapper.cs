@@ -70,8 +70,9 @@ namespace MessageCenter.Classes.Windows
 		public static WindowWrapper GetOutlookMainWindowHandle()
 		{
 			// Uses the current process, so this only finds the mail client's window when running
-			// inside it.
-			return new WindowWrapper(Process.GetCurrentProcess().MainWindowHandle);
+			// inside it. Without one there is no owner (null): Mono takes no foreign handle as an owner.
+			IntPtr handle = Process.GetCurrentProcess().MainWindowHandle;
+			return handle == IntPtr.Zero ? null : new WindowWrapper(handle);
 		}
 
 		public static WindowWrapper GetCustomWindowHandle(IntPtr handle)
