@@ -193,5 +193,67 @@ namespace MessageCenter.Tests
             Assert.Equal("MessageBoxForm", Assert.Single(shown));
             Assert.Equal(printed, Directory.GetFiles(spool).Length);
         }
+
+        /// <summary>Copies of test-mailbox messages in the temp mailbox's Drafts folder, all selected.</summary>
+        private string[] SelectCopiesInDrafts(params string[] files)
+        {
+            Outlook.MAPIFolder drafts = fx.Application.Session.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderDrafts);
+            string folder = Path.Combine(fx.MailboxRoot, "Mailbox", "Drafts");
+            string[] copies = files.Select((f, i) => Path.Combine(folder, i.ToString("D2") + "-" + Path.GetFileName(f))).ToArray();
+            for (int i = 0; i < files.Length; i++)
+                File.Copy(Path.Combine(fx.MailboxRoot, "Mailbox", "Inbox", files[i]), copies[i]);
+            Outlook.Explorer explorer = fx.Application.ActiveExplorer();
+            explorer.ClearSelection();
+            foreach (Outlook.MailItem item in drafts.Items)
+                explorer.AddToSelection(item);
+            return copies;
+        }
+
+        [Fact]
+        public void AFailedMessageGoesToTheErrorsFileAndTheDialogAndTheRunGoesOn()
+        {
+            ExportProfile profile = Profile(ExportFormat.TXT);
+            string[] copies = SelectCopiesInDrafts("file-attachment.eml", "html-inline-image.eml", "plain-text.eml");
+            string failingId = ((Outlook.MailItem)fx.Application.ActiveExplorer().Selection[2]).EntryID;
+            // The second message is removed from the mailbox while the first one is exported.
+            ProcessEventHandler removeSecond = (s, e) => { if (e.StepDesc == Notes) File.Delete(copies[1]); };
+            Session.Instance.ProcessLoop += removeSecond;
+            try
+            {
+                fx.AddIn.ExportSelection(fx.Application, profile);
+
+                Assert.Equal(1, ProgressDialog.ErrorsCount);
+                string[] exported = { Notes + ".txt", Plain + ".txt" };
+                Assert.Equal(exported, Names(profile).Intersect(exported));
+                string errorsFile = Assert.Single(Names(profile).Except(exported));
+                Assert.Contains(failingId, File.ReadAllText(Out(profile, errorsFile)));
+            }
+            finally
+            {
+                Session.Instance.ProcessLoop -= removeSecond;
+                while (ProgressDialog.Instance != null)
+                    ProgressDialog.Terminate();
+                foreach (string copy in copies)
+                    File.Delete(copy);
+            }
+        }
+
+        [Fact]
+        public void TheFreeLicenceStopsTheRunAtThe51stMessage()
+        {
+            ExportProfile profile = Profile(ExportFormat.MBOX);
+            string[] copies = SelectCopiesInDrafts(Enumerable.Repeat("plain-text.eml", 51).ToArray());
+            try
+            {
+                fx.AddIn.ExportSelection(fx.Application, profile);
+
+                Assert.Equal(50, Mbox(Out(profile, Plain)).Count);
+            }
+            finally
+            {
+                foreach (string copy in copies)
+                    File.Delete(copy);
+            }
+        }
     }
 }
