@@ -247,16 +247,10 @@ namespace MessageCenter.Tests
         [Fact]
         public void PrintingStopsAtAPrinterThatIsNotInstalled()
         {
-            // The profile's printer is checked before anything prints (NativeMethods.ValidatePrinter).
+            // The profile's printer is checked before anything prints (the export through it is in FormatTests).
             ExportProfile profile = StartTests.Profile(ExportFormat.PRINTER, AddInFixture.NewFolder());
             profile.FormatProperties.Add("PrinterName", new Encryptomatic.Toys.Property("Office Laser"));
             profile.FormatProperties.Add("Printer", new Encryptomatic.Toys.Property("Office Laser"));
-            string spool = Path.Combine(Path.GetTempPath(), "printer");
-            int spooled = Directory.Exists(spool) ? Directory.GetFiles(spool).Length : 0;
-            fx.Select("Plain text");
-            fx.AddIn.ExportSelection(fx.Application, profile);
-            Assert.Equal(spooled, Directory.Exists(spool) ? Directory.GetFiles(spool).Length : 0);
-
             // Both twins refuse the printer at the installed-printers check, before WMI and winspool.
             foreach (string type in new[] { "App.Hashing.NativeMethods", "MessageCenter.Printes" })
             {
