@@ -103,6 +103,22 @@ namespace MessageCenter.Tests
         }
 
         [Fact]
+        public void AttachmentsGoIntoAFolderNamedAfterTheMessage()
+        {
+            using (Server server = StartServer())
+            {
+                ExportProfile profile = Profile(server, "secret");
+                profile.ExportAttachments = ExportAttachmentsMode.SeparateFolder;
+                fx.Select("Notes attached");
+
+                Assert.Equal("", Export(profile));
+
+                Assert.Equal(new[] { "/sites/mc/Shared Documents/Notes attached._/notes.txt",
+                                     "/sites/mc/Shared Documents/Notes attached.txt" }, server.Documents());
+            }
+        }
+
+        [Fact]
         public void APerMessageArchiveIsWhatTheServerReceives()
         {
             using (Server server = StartServer())

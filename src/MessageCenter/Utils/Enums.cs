@@ -50,14 +50,13 @@ namespace MessageCenter.Utils
 	{
 		Nothing,
 		None = Nothing,
-		/// <summary>Into a folder named after the message file, beside it.</summary>
+		/// <summary>Into a folder named after the message file, beside it (on SharePoint too, as SeparateFolder).</summary>
 		Subfolder,
 		SeparatedFromEmail = Subfolder,
 		FOLDER = Subfolder,
+		SeparateFolder = Subfolder,
 		/// <summary>Into the message's own destination folder.</summary>
 		SubfolderPerMessage,
-		/// <summary>SharePoint upload into a folder named after the message file.</summary>
-		SeparateFolder,
 		/// <summary>PDF only: embedded as file attachments of the PDF.</summary>
 		EmbedInPDF,
 		Links = EmbedInPDF,
