@@ -508,8 +508,8 @@ namespace MessageCenter
 		/// <summary>
 		/// Resolves a target name for an existing file. Prompt asks the user: Yes overwrites, No
 		/// takes the first free suffixed name, and Cancel throws CancelExportException. Replace
-		/// keeps the name, and AddSuffix takes the first free suffixed name. Any other action on an
-		/// existing file returns null. A free name is always returned as is.
+		/// keeps the name, AddSuffix takes the first free suffixed name, and AppendTimeStamp adds
+		/// the current time to the name. A free name is always returned as is.
 		/// </summary>
 		public static string GetFileName(string filename, ActionForExistedFiles action)
         {

@@ -15,6 +15,25 @@ using MimeKit;
 
 namespace StandIn
 {
+    /// <summary>A user property of a message, kept in its X-UserProp- header (both stand-ins).</summary>
+    internal class HeaderProperty
+    {
+        protected readonly MimeMessage message;
+        protected readonly string header;
+
+        public HeaderProperty(MimeMessage message, string name)
+        {
+            this.message = message;
+            header = Mailbox.UserPropertyHeader + name;
+        }
+
+        public object Value
+        {
+            get { return message.Headers[header]; }
+            set { message.Headers[header] = value == null ? "" : value.ToString(); }
+        }
+    }
+
     internal static class Mailbox
     {
         public const string UserPropertyHeader = "X-UserProp-";

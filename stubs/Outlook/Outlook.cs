@@ -248,22 +248,9 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    internal class OutlookUserProperty : UserProperty
+    internal class OutlookUserProperty : HeaderProperty, UserProperty
     {
-        private readonly MimeMessage message;
-        private readonly string header;
-
-        public OutlookUserProperty(MimeMessage message, string name)
-        {
-            this.message = message;
-            header = Mailbox.UserPropertyHeader + name;
-        }
-
-        public object Value
-        {
-            get { return message.Headers[header]; }
-            set { message.Headers[header] = value == null ? "" : value.ToString(); }
-        }
+        public OutlookUserProperty(MimeMessage message, string name) : base(message, name) { }
 
         public void Delete() { message.Headers.Remove(header); }
     }

@@ -578,22 +578,9 @@ namespace Redemption
         public RDOFields Fields { get { return new FieldMap(id => id == 0x39FE ? Address : null); } }
     }
 
-    internal class UserProperty : RDOUserProperty
+    internal class UserProperty : HeaderProperty, RDOUserProperty
     {
-        private readonly MimeMessage message;
-        private readonly string header;
-
-        public UserProperty(MimeMessage message, string name)
-        {
-            this.message = message;
-            header = Mailbox.UserPropertyHeader + name;
-        }
-
-        public object Value
-        {
-            get { return message.Headers[header]; }
-            set { message.Headers[header] = value == null ? "" : value.ToString(); }
-        }
+        public UserProperty(MimeMessage message, string name) : base(message, name) { }
     }
 
     // A property tag's ID (its upper 16 bits) picks the property, so string8 and unicode tags read alike.
