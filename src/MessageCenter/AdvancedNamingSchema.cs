@@ -180,9 +180,9 @@ namespace MessageCenter
                 int nCurrent = 0;
                 do
                 {
-                    // Each piece starts at a '%' and runs up to the next '%' or the end of the
+                    // Each piece starts after a '%' and runs up to the next '%' or the end of the
                     // string. A leading run without '%' becomes its own piece. For example,
-                    // "a%X_%Y" gives "a", "%X_" and "%Y".
+                    // "a%X_%Y" gives "a", "X_" and "Y".
                     int nNext = m_Expression[nCurrent] != '%'
                                     ? m_Expression.IndexOf('%', nCurrent + 1)
                                     : (nCurrent + 1 < m_Expression.Length
@@ -192,9 +192,10 @@ namespace MessageCenter
                     if (-1 == nNext)
                         nNext = m_Expression.Length;
 
-                    // A lone '%' at the very end becomes a one-character piece. This stops the
+                    // A lone '%' at the very end becomes an empty piece. This stops the
                     // loop from spinning, because nNext always moves past nCurrent.
-                    lExp.Add(m_Expression.Substring(nCurrent, nNext - nCurrent));
+                    int nStart = m_Expression[nCurrent] == '%' ? nCurrent + 1 : nCurrent;
+                    lExp.Add(m_Expression.Substring(nStart, nNext - nStart));
 
                     nCurrent = nNext;
                 }

@@ -136,6 +136,7 @@ namespace MessageCenter.Tests
                 { "hh_mm_ss", NotesSent.ToString("HH-mm-ss") },
                 { "dd.MM.yyyy", ExportProfileHelper.RemoveFileNameIlegalChars(NotesSent.ToShortDateString()) },
                 { "000", "1-Att" },
+                { "%20-512 by %3-512", "Notes attached by Carol Example" },
             };
             foreach (var pair in expressions)
             {
