@@ -29,8 +29,7 @@ namespace MessageCenter.Utils
 		}
 
 		/// <summary>
-		/// Writes the exception at the given level; with show it is also shown in the critical
-		/// error window.
+		/// Writes the exception at the given level (every caller passes show as false).
 		/// </summary>
 		public static void TraceException(Exception ex, bool show, ErrorLevel level)
 		{
@@ -45,14 +44,6 @@ namespace MessageCenter.Utils
 			else
 			{
 				file.Info(ex.Message, ex);
-			}
-
-			if (show)
-			{
-				using (CriticalErrorForm form = new CriticalErrorForm(Context.MainForm, ex.Message, ex.StackTrace))
-				{
-					form.ShowDialog();
-				}
 			}
 		}
 	}
