@@ -161,7 +161,7 @@ namespace StandIn
         public static string HtmlToText(string html)
         {
             string text = Regex.Replace(html, @"<(head|style|script)\b.*?</\1\s*>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
-            text = Regex.Replace(text, @"<br\s*/?>|</p\s*>|</div\s*>|</tr\s*>", "\r\n", RegexOptions.IgnoreCase);
+            text = Regex.Replace(text, @"<br\s*/?>|</p\s*>|</div\s*>|</tr\s*>|</h[1-6]\s*>|</li\s*>", "\r\n", RegexOptions.IgnoreCase);
             return WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", "")).Trim();
         }
 

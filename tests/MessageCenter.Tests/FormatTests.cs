@@ -101,6 +101,7 @@ namespace MessageCenter.Tests
             string text = File.ReadAllText(Out(profile, Plain + ".txt"));
             Assert.Contains(Plain, text);
             Assert.Contains("this is a plain text body.", text);
+            Assert.Contains("Our logo\r\nLogo below:", File.ReadAllText(Out(profile, Html + ".txt")));
         }
 
         [Fact]

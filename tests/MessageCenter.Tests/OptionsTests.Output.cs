@@ -250,21 +250,22 @@ namespace MessageCenter.Tests
         }
 
         [Fact]
-        public void ShellCommandsAndOpeningTheFolderStopAtStartingTheProgram()
+        public void ShellCommandsRunAfterEachMessageAndAfterAll()
         {
             ExportProfile profile = Profile();
+            string output = profile.OutputFolder.PredefinedFolder;
             profile.IsOpenDestinationFolder = true;
             profile.IsOnAfterExportEach = true;
-            profile.OnAfterExportEachShellCommand = "echo each";
+            profile.OnAfterExportEachShellCommand = "touch " + Path.Combine(output, "each-ran");
             profile.IsOnAfterExportAll = true;
-            profile.OnAfterExportAllShellCommand = "echo all";
+            profile.OnAfterExportAllShellCommand = "touch " + Path.Combine(output, "all-ran");
 
-            Assert.Single(Files(Export(profile, "Notes attached")));
+            Export(profile, "Notes attached");
 
-            // Each command goes to ShellHelper.ExecuteShellCommand on a thread of its own, where
-            // Process.Start finds no such program here (ERROR_FILE_NOT_FOUND) and the thread ends.
-            var ex = Assert.Throws<System.ComponentModel.Win32Exception>(() => Classes.Export.ShellHelper.ExecuteShellCommand("echo all"));
-            Assert.Equal(2, ex.NativeErrorCode);
+            // Each command runs on a thread of its own (stubs/Shell/cmd on PATH).
+            for (int i = 0; i < 100 && Files(output).Length < 3; i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(new[] { "Message.txt", "all-ran", "each-ran" }, Files(output));
         }
 
         [Fact]
