@@ -35,7 +35,8 @@ namespace MessageCenter
 		public Session()
 		{
 			// Subscribes to the static Log events, so every Log message in the process lands in
-			// this instance's LogReport and is re-raised through LogInfo, LogWarning and LogError.
+			// this instance's LogReport and is re-raised through LogInfo, LogWarning and LogError
+			// until Done() unhooks them.
 			Log.LogErrorEvent+=RaiseError;
 			Log.LogWarningEvent+=RaiseWarning;
 			Log.LogInformationEvent+=RaiseInfo;
@@ -45,8 +46,7 @@ namespace MessageCenter
 				Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
 				Resources.StringTable.StringAt161());
 
-			// The log report is created here and is set to null by Done(), so any logging after
-			// Done() reaches RaiseInfo with a null LogReport.
+			// The log report is created here and is set to null by Done().
 			this.logReport = new LogReport(10000, appDataPath);
 		}
 
@@ -71,8 +71,8 @@ namespace MessageCenter
 
 				ProcessLoop += ProgressDialog.ProcessHandler;
 
-				// MapiUtils is created before AddLibraryInfoToLog, which reads its Version; a null
-				// result throws there before the warning below is reached.
+				// MapiUtils is created before AddLibraryInfoToLog, which logs its Version; a null
+				// result is warned about below.
 				this.mapiUtils = RedemptionLoader.new_MAPIUtils();
 
 				AddLibraryInfoToLog();
@@ -115,7 +115,11 @@ namespace MessageCenter
 			}
 
 			// Done() also clears the static instance, so Session.Instance returns null from then
-			// on; the static initializer does not run again.
+			// on; the static initializer does not run again. The static Log events are unhooked,
+			// so no later Log message reaches this instance's cleared log report.
+			Log.LogErrorEvent -= RaiseError;
+			Log.LogWarningEvent -= RaiseWarning;
+			Log.LogInformationEvent -= RaiseInfo;
 			logReport = null;
 			mapiUtils = null;
 			instance = null;
@@ -128,7 +132,7 @@ namespace MessageCenter
 
 		public void AddLibraryInfoToLog()
 		{
-			LogReport.AddInfo(Resources.StringTable.StringAt169() + this.mapiUtils.Version);
+			LogReport.AddInfo(Resources.StringTable.StringAt169() + this.mapiUtils?.Version);
 
 			LogReport.AddInfo(Resources.StringTable.StringAt170() +
 							  typeof(XceedCompressionClass).Assembly.GetName().
@@ -180,6 +184,7 @@ namespace MessageCenter
 					else
 						oWindow = WindowWrapper.GetCustomWindowHandle(handle);
 
+					using (dialog)
 					if (dialog.ShowDialog(oWindow) == DialogResult.OK)
 					{
 						List<FolderItem> finalList = new List<FolderItem>();
@@ -351,11 +356,10 @@ namespace MessageCenter
 
 			if (null != this.LogError)
 			{
-				LogEventArgs args = new LogEventArgs(text);
+				ErrorLogEventArgs args = new ErrorLogEventArgs(text, null);
 
-				// The arguments go to the LogWarning handlers, even though LogError is the event
-				// that was checked; Pass is then read back from those arguments.
-				LogWarning(this, args);
+				// Pass is read back from the arguments the LogError handlers got.
+				LogError(this, args);
 				pass = args.Pass;
 			}
 
@@ -420,15 +424,16 @@ namespace MessageCenter
 			{
 				this.redSession = RedemptionLoader.new_RDOSession();
 
-				// MAPIOBJECT is assigned before the null check below, so a null session would
-				// throw here rather than be logged.
-				this.redSession.MAPIOBJECT = ((Microsoft.Office.Interop.Outlook.Application)outlookObject).Session.MAPIOBJECT;
+				// MAPIOBJECT is taken over only from a client and into a session there is; a
+				// missing one is logged below.
+				if (this.redSession != null && outlookObject != null)
+					this.redSession.MAPIOBJECT = ((Microsoft.Office.Interop.Outlook.Application)outlookObject).Session.MAPIOBJECT;
 
 				if (this.redSession == null)
 				{
 					log.Warning(Resources.StringTable.StringAt184());
 				}
-				if (this.redSession.MAPIOBJECT == null)
+				else if (this.redSession.MAPIOBJECT == null)
 				{
 					log.Warning(Resources.StringTable.StringAt185());
 				}

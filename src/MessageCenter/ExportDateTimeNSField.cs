@@ -12,7 +12,7 @@ namespace MessageCenter
 
 		public override string Generate(RDOMail mail)
 		{
-			return DateTime.Today.ToShortDateString();
+			return DateTime.Today.ToString("dd.MM.yyyy");
 		}
 	}
 
@@ -25,11 +25,12 @@ namespace MessageCenter
 		public override string Generate(RDOMail mail)
 		{
 			string value = string.Empty;
-			value += DateTime.Now.Hour.ToString("00");
+			DateTime now = DateTime.Now;
+			value += now.Hour.ToString("00");
 			value += "-";
-			value += DateTime.Now.Minute.ToString("00");
+			value += now.Minute.ToString("00");
 			value += "-";
-			value += DateTime.Now.Second.ToString("00");
+			value += now.Second.ToString("00");
 
 			return value;
 		}

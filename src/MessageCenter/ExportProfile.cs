@@ -298,9 +298,9 @@ namespace MessageCenter
                             templateNameFromRegistry, ref nSize);
 
                             int selectedTemplate = 0;
-                            if (getRes)
+                            if (getRes && templateNames != null)
                             {
-                                selectedTemplate = Array.IndexOf(templateNames, templateNameFromRegistry.ToString());
+                                selectedTemplate = Math.Max(0, Array.IndexOf(templateNames, templateNameFromRegistry.ToString()));
                             }
 
                             FormatProperties.Clear();

@@ -311,9 +311,10 @@ namespace MessageCenter
                                 {
 									log.Warning(StringTable.StringAt66() + tempSrc + StringTable.StringAt67() + tempFileName, ex);
                                 }
+								// Nothing was saved: the path is not recorded and the HTML keeps
+								// its link.
+								continue;
                             }
-							// The path is recorded even when SaveAsFile failed, and the HTML is
-							// still relinked to it.
 							savedAttachments.Add(tempFileName);
 
 							// Escaping keeps dots and similar characters in the content ID literal

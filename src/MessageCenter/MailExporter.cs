@@ -288,8 +288,9 @@ namespace MessageCenter
                 try
                 {
                     // Resolve the message with best access so it can later be deleted or
-                    // rewritten. A null result is turned into a per-message cancel rather than a
-                    // failure, so the loop moves on to the next message.
+                    // rewritten. A null result or a failed open leaves g_mail null, and the
+                    // failure reaches the loop as a MapiException.
+                    g_mail = null;
                     g_mail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(entryID, Type.Missing, MAPI_BEST_ACCESS);
                     if (g_mail == null) throw new CancelExportMessageException();
                     try
@@ -301,13 +302,13 @@ namespace MessageCenter
                         {
                             // When the caller's type name matches StringAt267, encrypted messages
                             // are not decrypted at all. The message is written to the error log in
-                            // the first output directory and skipped, so this path relies on
+                            // the first output directory and fails, so this path relies on
                             // g_outputDirectory being set already.
                             if (sender.GetType().Name == StringTable.StringAt267())
                             {
                                 var exception = new Exception(StringTable.StringAt268() + this.ExceptionLogString(g_mail));
                                 this.ExceptionHandler(this.g_outputDirectory[0], this.g_mail, this.g_mail.EntryID, exception);
-                                return;
+                                throw new MapiException(exception.Message, exception);
                             }
 
 
@@ -617,8 +618,14 @@ namespace MessageCenter
                             // Without the header, a temporary copy holding only the body is
                             // printed and then deleted, so the source message is never modified.
                             RDOMail tmpMailForPrint = MailHelper.CopyMailWithBody(g_mail);
-                            tmpMailForPrint.PrintOut();
-                            tmpMailForPrint.Delete(Type.Missing);
+                            try
+                            {
+                                tmpMailForPrint.PrintOut();
+                            }
+                            finally
+                            {
+                                tmpMailForPrint.Delete(Type.Missing);
+                            }
                         }
                     }
                     catch (COMException ex)
@@ -1133,7 +1140,7 @@ namespace MessageCenter
                         // and the attachments are embedded while it is copied to the destination.
                         // If embedding fails, the plain PDF is moved or copied so the output still
                         // exists without embedded files.
-                        string archiveAccHelper = Path.Combine(g_formatTempBodyPath, Path.GetTempFileName() + StringTable.StringAt54());
+                        string archiveAccHelper = Path.Combine(g_formatTempBodyPath, Path.GetRandomFileName() + StringTable.StringAt54());
                         g_formatAccumulator.Save(archiveAccHelper);
                         try
                         {
@@ -1420,6 +1427,7 @@ namespace MessageCenter
                     var overLenPaths = new List<OverLenPath>();
                     {
                         string profileFolder = StringTable.StringAt27();
+                        string exportName = StringTable.StringAt27();
                         exportPathHelper.ResetState(runtimeProfile);
                         for (int loop = 0; loop < mids.Length; loop++)
                         {
@@ -1429,9 +1437,9 @@ namespace MessageCenter
                             // PDFsingle names the export only from the first message, so every
                             // message maps to one combined file. Other formats get a name per
                             // message.
-                            if (runtimeProfile.ExportFormat != ExportFormat.PDFsingle || profileFolder == StringTable.StringAt27())
+                            if (runtimeProfile.ExportFormat != ExportFormat.PDFsingle || exportName == StringTable.StringAt27())
                             {
-                                profileFolder = exportPathHelper.GetExportName(mail, runtimeProfile);
+                                exportName = exportPathHelper.GetExportName(mail, runtimeProfile);
                             }
 
                             string removeInnvalidFileChars = new string(Path.GetInvalidFileNameChars());
@@ -1441,7 +1449,7 @@ namespace MessageCenter
                                 removeInnvalidFileChars += StringTable.StringAt316();
                                 removeInnvalidFileChars += StringTable.StringAt317();
                             }
-                            profileFolder = ExportProfileHelper.RemoveFileNameIlegalChars(profileFolder, null);
+                            profileFolder = ExportProfileHelper.RemoveFileNameIlegalChars(exportName, null);
 
                             
                             profileFolder = string.Format(StringTable.StringAt26(), profileFolder, runtimeProfile.ExportExtension);
@@ -1521,7 +1529,7 @@ namespace MessageCenter
                                 MessageCenter.GUI.ProgressDialog.Terminate();
                                 if (!this.g_stop)
                                 {
-                                    this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail).EntryID);
+                                    this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
                                 }
                                 return false;
                             }
@@ -1559,9 +1567,9 @@ namespace MessageCenter
                                 catch (MapiException mapiException)
                                 {
                                     // Open or decrypt failures are logged by entry ID only, with
-                                    // the inner cause, since g_mail may still belong to an earlier
-                                    // message. They are then rethrown into the generic handler
-                                    // below, which marks the run as failed.
+                                    // the inner cause. They are then rethrown into the generic
+                                    // handler below, which marks the run as failed; a message that
+                                    // could not be opened (g_mail null) has no row to retry.
                                     this.ExceptionHandler(this.g_outputDirectory[0], null, entryId, mapiException.InnerException);
                                     throw mapiException;
                                 }
@@ -1570,7 +1578,7 @@ namespace MessageCenter
                                     MessageCenter.GUI.ProgressDialog.Terminate();
                                     if (!this.g_stop)
                                     {
-                                        this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail).EntryID);
+                                        this.messageProcessedIdsStack.Remove(entryId);
                                     }
                                 }
                             }
@@ -1581,15 +1589,18 @@ namespace MessageCenter
                             catch (Exception exception)
                             {
                                 someException = true;
-                                // Retry handlers are attached only on the first error, so each
-                                // click runs one retry rather than one per failed message.
-                                if (!MessageCenter.GUI.ProgressDialog.HasErrors)
+                                if (this.g_mail != null)
                                 {
-                                    MessageCenter.GUI.ProgressDialog.RetryClick += new MessageCenter.GUI.ProgressDialog.AcceptMailArray(this.RetryExporting);
-                                    MessageCenter.GUI.ProgressDialog.ProcessAndRetryClick += new MessageCenter.GUI.ProgressDialog.AcceptMailArray(this.ExportMessages);
+                                    // Retry handlers are attached only on the first error, so each
+                                    // click runs one retry rather than one per failed message.
+                                    if (!MessageCenter.GUI.ProgressDialog.HasErrors)
+                                    {
+                                        MessageCenter.GUI.ProgressDialog.RetryClick += new MessageCenter.GUI.ProgressDialog.AcceptMailArray(this.RetryExporting);
+                                        MessageCenter.GUI.ProgressDialog.ProcessAndRetryClick += new MessageCenter.GUI.ProgressDialog.AcceptMailArray(this.ExportMessages);
+                                    }
+                                    this.ExceptionHandler(this.g_outputDirectory[0], this.g_mail, this.g_mail.EntryID, exception);
+                                    MessageCenter.GUI.ProgressDialog.AddError(new ErrorDetails(this.g_mail, exception));
                                 }
-                                this.ExceptionHandler(this.g_outputDirectory[0], this.g_mail, this.g_mail.EntryID, exception);
-                                MessageCenter.GUI.ProgressDialog.AddError(new ErrorDetails(this.g_mail, exception));
                             }
                             string processText;
                             // The progress text names the next message by number, counting from 1.
@@ -1607,7 +1618,7 @@ namespace MessageCenter
                             {
                                 processText += StringTable.StringAt47() + errorsIndicator + StringTable.StringAt321();
                             }
-                            if (!Session.Instance.OnProcessLoop(loop + 1, mids.Length, processText, ((RDOMail)this.g_mail).Subject))
+                            if (!Session.Instance.OnProcessLoop(loop + 1, mids.Length, processText, this.g_mail == null ? StringTable.StringAt27() : ((RDOMail)this.g_mail).Subject))
                             {
                                 throw new CancelExportException();
                             }
@@ -1615,7 +1626,7 @@ namespace MessageCenter
                         // Set before finalizing, so the finally block does not flush PDFsingle a
                         // second time.
                         wasCompleted = true;
-                        this.HandleFoldersFinalize(mids, MessageCenter.GUI.ProgressDialog.ErrorsCount > 0);
+                        this.HandleFoldersFinalize(mids, someException || MessageCenter.GUI.ProgressDialog.ErrorsCount > 0);
                     }
                 }
                 catch (System.Reflection.TargetInvocationException ex)
@@ -1627,7 +1638,7 @@ namespace MessageCenter
                     }
                     catch (CancelExportMessageException)
                     {
-                        this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail).EntryID);
+                        this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
                     }
                     catch (CancelExportException)
                     {
@@ -1643,7 +1654,7 @@ namespace MessageCenter
                     }
                     catch (CancelExportMessageException)
                     {
-                        this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail).EntryID);
+                        this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
                     }
                     catch (CancelExportException)
                     {
@@ -1653,7 +1664,7 @@ namespace MessageCenter
                 catch (CancelExportMessageException)
                 {
                     MessageCenter.GUI.ProgressDialog.Terminate();
-                    this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail).EntryID);
+                    this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
                 }
                 catch (CancelExportException)
                 {

@@ -54,7 +54,7 @@ namespace MessageCenter
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return (GetType().FullName + Name + Mask).GetHashCode();
 		}
 
 		public virtual void ResetState()

@@ -33,14 +33,15 @@ namespace MessageCenter {
 
 
         public static bool PrinterOnline(string printerName) {
-            System.Management.ManagementScope oMs = new System.Management.ManagementScope(@"\\root\cimv2");
+            System.Management.ManagementScope oMs = new System.Management.ManagementScope(@"\\.\root\cimv2");
             oMs.Connect();
 
-            System.Management.ManagementObjectSearcher oSearcher = new System.Management.ManagementObjectSearcher(@"SELECT * FROM Win32_Printer");
+            using (System.Management.ManagementObjectSearcher oSearcher = new System.Management.ManagementObjectSearcher(@"SELECT * FROM Win32_Printer"))
+            using (System.Management.ManagementObjectCollection oPrinters = oSearcher.Get())
 
             // Names are compared case-insensitively here, unlike PrinterStillPresent, which needs
             // an exact match.
-            foreach (System.Management.ManagementObject printer in oSearcher.Get()) {
+            foreach (System.Management.ManagementObject printer in oPrinters) {
                 var pn = printer["Name"].ToString().ToLower();
                 if (pn.Equals(printerName.ToLower())) {
                     // WorkOffline is compared as text, so only a value that reads "true" counts as

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Security.Cryptography;
 using System.Xml;
@@ -23,11 +24,12 @@ namespace MessageCenter
 
 		private void setPwd(string pwd)
 		{
-			MD5 md5 = MD5.Create();
-			UTF8Encoding encoding = new UTF8Encoding();
-			var hs = md5.ComputeHash(encoding.GetBytes(pwd));
+			// A random salt, then the salted PBKDF2 hash of the password.
+			byte[] salt = new byte[16];
+			RandomNumberGenerator.Create().GetBytes(salt);
+			var hs = new Rfc2898DeriveBytes(pwd, salt, 100000, HashAlgorithmName.SHA256).GetBytes(32);
 
-			Pwd = hs;
+			Pwd = salt.Concat(hs).ToArray();
 		}
 
 		public bool LockProfiles(string pwd)
@@ -59,21 +61,36 @@ namespace MessageCenter
 
 		private byte[] getPwdFromRegistry()
 		{
-			if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Session.CURRENT_SETTINGS_REG_PATH) == null)
+			using (Microsoft.Win32.RegistryKey settings = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Session.CURRENT_SETTINGS_REG_PATH))
 			{
-				return null;
+				if (settings == null)
+				{
+					return null;
+				}
 			}
 
-			return Reg.GetRegistryKey(Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree)
-					.GetValue(Session.COMMON_PASSWORD_KEY) as byte[];
+			using (Microsoft.Win32.RegistryKey settings = Reg.GetRegistryKey(Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree))
+			{
+				return settings.GetValue(Session.COMMON_PASSWORD_KEY) as byte[];
+			}
 		}
 
 		private bool checkPwd(string pwd)
 		{
-			MD5 md5 = MD5.Create();
-			UTF8Encoding encoding = new UTF8Encoding();
-			var hs1 = md5.ComputeHash(encoding.GetBytes(pwd));
 			var hs2 = Pwd;
+			byte[] hs1;
+			if (hs2.Length == 16)
+			{
+				// The unsalted MD5 hash that older versions kept still opens the lock.
+				MD5 md5 = MD5.Create();
+				UTF8Encoding encoding = new UTF8Encoding();
+				hs1 = md5.ComputeHash(encoding.GetBytes(pwd));
+			}
+			else
+			{
+				byte[] salt = hs2.Take(16).ToArray();
+				hs1 = salt.Concat(new Rfc2898DeriveBytes(pwd, salt, 100000, HashAlgorithmName.SHA256).GetBytes(32)).ToArray();
+			}
 
 			return CRC.ArrayToString(hs1) == CRC.ArrayToString(hs2);
 		}
@@ -82,10 +99,16 @@ namespace MessageCenter
 		{
 			try
 			{
-				if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Session.CURRENT_SETTINGS_REG_PATH) != null)
+				using (Microsoft.Win32.RegistryKey settings = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Session.CURRENT_SETTINGS_REG_PATH))
 				{
-					Reg.GetRegistryKey(Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree)
-						.DeleteValue(Session.COMMON_PASSWORD_KEY);
+					if (settings == null)
+					{
+						return;
+					}
+				}
+				using (Microsoft.Win32.RegistryKey settings = Reg.GetRegistryKey(Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree))
+				{
+					settings.DeleteValue(Session.COMMON_PASSWORD_KEY);
 				}
 			}
 			catch(Exception)

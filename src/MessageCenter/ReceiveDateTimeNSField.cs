@@ -47,7 +47,7 @@ namespace MessageCenter
 				if (mail.Sent)
 				{
 					DateTime date = mail.ReceivedTime;
-					value += date.ToShortDateString();
+					value += date.ToString("dd.MM.yyyy");
 				}
 				return value;
 			}

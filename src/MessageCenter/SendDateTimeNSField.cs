@@ -36,7 +36,7 @@ namespace MessageCenter
 			string value = string.Empty;
 			if (mail.Sent)
 			{
-				value += mail.SentOn.ToShortDateString();
+				value += mail.SentOn.ToString("dd.MM.yyyy");
 			}
 			return value;
 		}

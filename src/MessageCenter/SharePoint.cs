@@ -329,11 +329,13 @@ namespace MessageCenter
 
 				if (myrsp.StatusCode != HttpStatusCode.OK)
 				{
+					myrsp.Close();
 					throw new WebException(myrsp.StatusDescription);
 				}
 
 				if (myrsp.Headers[Resources.StringTable.StringAt216()] != null)
 				{
+					myrsp.Close();
 					throw new WebException(Resources.StringTable.StringAt217());
 				}
 

@@ -29,8 +29,8 @@ namespace MessageCenter.Tests
             Application = new Outlook.Application(MailboxRoot);
             LicenceError = Assert.Throws<ErrorException>(() => AddIn.OnConnection(Application));
             // As a host does: errors reach its handlers instead of the crash dialog.
-            Session.Instance.LogError += (s, e) => { };
-            Session.Instance.LogWarning += (s, e) => { Errors.Add(e.Message); e.Pass = false; };
+            Session.Instance.LogError += (s, e) => { Errors.Add(e.Message); e.Pass = false; };
+            Session.Instance.LogWarning += (s, e) => Errors.Add(e.Message);
         }
 
         public Outlook.MAPIFolder Inbox

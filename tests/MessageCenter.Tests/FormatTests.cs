@@ -216,6 +216,7 @@ namespace MessageCenter.Tests
             ExportProfile profile = Profile(ExportFormat.TXT);
             string[] copies = SelectCopiesInDrafts("file-attachment.eml", "html-inline-image.eml", "plain-text.eml");
             string failingId = ((Outlook.MailItem)fx.Application.ActiveExplorer().Selection[2]).EntryID;
+            string firstId = ((Outlook.MailItem)fx.Application.ActiveExplorer().Selection[1]).EntryID;
             // The second message is removed from the mailbox while the first one is exported.
             ProcessEventHandler removeSecond = (s, e) => { if (e.StepDesc == Notes) File.Delete(copies[1]); };
             Session.Instance.ProcessLoop += removeSecond;
@@ -223,11 +224,13 @@ namespace MessageCenter.Tests
             {
                 fx.AddIn.ExportSelection(fx.Application, profile);
 
-                Assert.Equal(1, ProgressDialog.ErrorsCount);
+                // The message that could not be opened has no row to retry; no other message takes its place.
+                Assert.Equal(0, ProgressDialog.ErrorsCount);
                 string[] exported = { Notes + ".txt", Plain + ".txt" };
                 Assert.Equal(exported, Names(profile).Intersect(exported));
                 string errorsFile = Assert.Single(Names(profile).Except(exported));
                 Assert.Contains(failingId, File.ReadAllText(Out(profile, errorsFile)));
+                Assert.DoesNotContain(firstId, File.ReadAllText(Out(profile, errorsFile)));
             }
             finally
             {

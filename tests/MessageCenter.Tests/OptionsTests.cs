@@ -104,10 +104,10 @@ namespace MessageCenter.Tests
 
             DateTime today = DateTime.Today;
             string sent = NotesSent.ToString("yyyyMMddHHmmss") + "_" + NotesSent.ToString("HH-mm-ss") + "_"
-                          + ExportProfileHelper.RemoveFileNameIlegalChars(NotesSent.ToShortDateString());
+                          + NotesSent.ToString("dd.MM.yyyy");
             string expected = "Carol Example_carol@example.com_Alice Example_Notes attached_" + sent + "_" + sent
                               + "_1_1-Att_" + today.ToString("yyyyMMdd") + "_"
-                              + ExportProfileHelper.RemoveFileNameIlegalChars(today.ToShortDateString()) + "_";
+                              + today.ToString("dd.MM.yyyy") + "_";
             Assert.StartsWith(expected, name);
             Assert.Matches(@"^\d{6}_\d\d-\d\d-\d\d\.txt$", name.Substring(expected.Length));
         }
@@ -134,7 +134,7 @@ namespace MessageCenter.Tests
                 { "yyyy-report", "2024-report" },
                 { "00", NotesSent.ToString("MM") },
                 { "hh_mm_ss", NotesSent.ToString("HH-mm-ss") },
-                { "dd.MM.yyyy", ExportProfileHelper.RemoveFileNameIlegalChars(NotesSent.ToShortDateString()) },
+                { "dd.MM.yyyy", NotesSent.ToString("dd.MM.yyyy") },
                 { "000", "1-Att" },
                 { "%20-512 by %3-512", "Notes attached by Carol Example" },
             };

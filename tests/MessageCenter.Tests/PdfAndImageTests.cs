@@ -57,6 +57,22 @@ namespace MessageCenter.Tests
             Assert.Contains("The notes are attached.", text);
         }
 
+        [Fact]
+        public void PdfSingleKeepsTheFirstNameForEveryMessage()
+        {
+            // The first name leaves the path at 259 characters at most; a name grown per message would not.
+            string root = AddInFixture.NewFolder();
+            string output = Path.Combine(root, new string('d', 237 - root.Length - 1));
+            Directory.CreateDirectory(output);
+            ExportProfile profile = StartTests.Profile(ExportFormat.PDFsingle, output);
+            profile.ExportName.WizardAdvancedNamingSchema.ActiveFields = new NSField[] { new SubjectNSField() };
+            fx.Select("Plain text", "Notes attached", "HTML with");
+
+            fx.AddIn.ExportSelection(fx.Application, profile);
+
+            Assert.Single(Directory.GetFiles(output, "*.pdf"));
+        }
+
         [Theory]
         [InlineData(ExportFormat.JPG, "*.jpg")]
         [InlineData(ExportFormat.GIF, "*.gif")]

@@ -180,21 +180,24 @@ namespace MessageCenter.Tests
         {
             string shown = null;
             int sent = SentCount();
+            WhenShown<CrashLogDialog>(d =>
+            {
+                shown = Member<RichTextBox>(d, "richText").Text;
+                Member<Button>(d, "button1").PerformClick();
+            });
+            // The fixture's host takes the error in its LogError handler and keeps the dialog closed.
+            new Log("ProgressTests").Error("host keeps it", null);
+            Assert.Null(shown);
             // Unlike the fixture's host, this one lets the crash dialog show.
-            LogEventHandler pass = (s, e) => e.Pass = true;
-            Session.Instance.LogWarning += pass;
+            ErrorLogEventHandler pass = (s, e) => e.Pass = true;
+            Session.Instance.LogError += pass;
             try
             {
-                WhenShown<CrashLogDialog>(d =>
-                {
-                    shown = Member<RichTextBox>(d, "richText").Text;
-                    Member<Button>(d, "button1").PerformClick();
-                });
                 new Log("ProgressTests").Error("export broke", new IOException("disk gone"));
             }
             finally
             {
-                Session.Instance.LogWarning -= pass;
+                Session.Instance.LogError -= pass;
             }
 
             Assert.Contains("disk gone", shown);

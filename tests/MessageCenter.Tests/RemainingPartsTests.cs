@@ -173,6 +173,10 @@ namespace MessageCenter.Tests
             // Locked again, the hash travels in the profile XML.
             Assert.True(locking.LockProfiles("n3w"));
             Assert.False(locking.LockProfiles("other"));
+            // The hash is salted: the same password locked twice is saved differently.
+            ProfileLocking same = new ProfileLocking();
+            same.LockProfiles("n3w");
+            Assert.NotEqual(Xml(same), Xml(locking));
             XmlDocument doc = new XmlDocument();
             doc.LoadXml("<Lock>" + Xml(locking) + "</Lock>");
             ProfileLocking loaded = new ProfileLocking();
