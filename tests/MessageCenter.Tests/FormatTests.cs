@@ -140,6 +140,29 @@ namespace MessageCenter.Tests
             Assert.Contains("\"" + Plain + "\"", rows[2]);
         }
 
+        // The first message has no CC, the second a CC and a quoted word in its subject.
+        [Fact]
+        public void DelimitedTextKeepsEveryFieldUnderItsHeader()
+        {
+            ExportProfile profile = Profile(ExportFormat.DELIMITEDTEXT);
+            string[] copies = SelectCopiesInDrafts("html-inline-image.eml", "plain-text.eml");
+            File.WriteAllText(copies[1], File.ReadAllText(copies[1]).Replace("Subject: Plain", "Subject: \"Plain\""));
+            try
+            {
+                fx.AddIn.ExportSelection(fx.Application, profile);
+
+                string[] rows = Records(File.ReadAllText(Out(profile, Html + profile.ExportExtension)));
+                System.Func<string, int> fields = r => r.Split('"').Where((s, i) => i % 2 == 0).Sum(s => s.Count(c => c == '|'));
+                Assert.All(rows, r => Assert.Equal(fields(rows[0]), fields(r)));
+                Assert.Contains("|\"\"\"Plain\"\" text message\"|", rows[2]);
+            }
+            finally
+            {
+                foreach (string copy in copies)
+                    File.Delete(copy);
+            }
+        }
+
         // The records of a delimited text: line breaks inside quotes stay in their field.
         private static string[] Records(string text)
         {

@@ -24,8 +24,7 @@ namespace App.Hashing
             string file = Path.Combine(
                    Folders.GetTemp(), Path.GetFileNameWithoutExtension(exportFile) + ".html");
             file = ExportPathHelper.ModifyHTMLPath(file);
-            // The temp folder is created here; for non-contact items it is deleted again after the
-            // row is written, and for contact items it is left in place.
+            // The temp folder is created here and deleted again after the row is written.
             Directory.CreateDirectory(Path.GetDirectoryName(file));
 
 
@@ -267,20 +266,19 @@ namespace App.Hashing
 
                     File.AppendAllText(exportFile, line + Environment.NewLine,
                         encoding);
+                    Folders.Delete(Path.GetDirectoryName(file), true);
                 }
             }
             else
             {
-                // The CC and BCC headers depend on this first mail only, but each later row adds
-                // those columns based on its own mail, so columns can shift between rows.
+                // The CC and BCC columns are written for every mail, empty where it has none, so
+                // each row keeps to the header's columns.
                 if (writeHeader)
                 {
                     string head = StringTable.StringAt500() + delimiter + StringTable.StringAt498() + delimiter
                         + StringTable.StringAt691() + delimiter + StringTable.StringAt518() + delimiter;
-                    if (!string.IsNullOrEmpty(m.CC))
-                        head += StringTable.StringAt692() + delimiter;
-                    if (!string.IsNullOrEmpty(m.BCC))
-                        head += StringTable.StringAt693() + delimiter;
+                    head += StringTable.StringAt692() + delimiter;
+                    head += StringTable.StringAt693() + delimiter;
 
                     head += StringTable.StringAt694() + Environment.NewLine;
                     File.AppendAllText(exportFile, head, encoding);
@@ -326,9 +324,7 @@ namespace App.Hashing
 
                 if (m.Sent)
                 {
-                    // The "tt" marker is combined with a 24-hour clock, giving values such as
-                    // "2020-01-01 14:05:00 PM".
-                    sentOn = m.SentOn.ToString("yyyy-MM-dd HH:mm:ss tt");
+                    sentOn = m.SentOn.ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 else
                 {
@@ -358,21 +354,14 @@ namespace App.Hashing
                         body = body.Remove(maxColumnChars);
                 }
 
-                // Subject, To, CC and BCC are written without their quotes doubled, so a quote
-                // inside them splits the field.
-                string save = "\"" + (includeData ? sender : string.Empty) + "\"" + delimiter + "\"" +
-                              (includeData ? m.Subject : string.Empty) + "\""
+                // Sender, Subject, To, CC and BCC get their quotes doubled like the body, so each
+                // stays inside its quoted field.
+                string save = "\"" + (includeData ? EscapeQuotes(sender) : string.Empty) + "\"" + delimiter + "\"" +
+                              (includeData ? EscapeQuotes(m.Subject) : string.Empty) + "\""
                               + delimiter + "\"" + (includeData ? sentOn : string.Empty) + "\"" + delimiter
-                              + "\"" + (includeData ? m.To : string.Empty) + "\"" + delimiter + "\"";
-                if (!string.IsNullOrEmpty(m.CC))
-                {
-                    save += (includeData ? m.CC : string.Empty) + "\"" + delimiter + "\"";
-                }
-
-                if (!string.IsNullOrEmpty(m.BCC))
-                {
-                    save += (includeData ? m.BCC : string.Empty) + "\"" + delimiter + "\"";
-                }
+                              + "\"" + (includeData ? EscapeQuotes(m.To) : string.Empty) + "\"" + delimiter + "\"";
+                save += (includeData ? EscapeQuotes(m.CC) : string.Empty) + "\"" + delimiter + "\"";
+                save += (includeData ? EscapeQuotes(m.BCC) : string.Empty) + "\"" + delimiter + "\"";
 
                 save += body + "\"" + Environment.NewLine;
 
@@ -381,6 +370,11 @@ namespace App.Hashing
 
                 Folders.Delete(Path.GetDirectoryName(file), true);
             }
+        }
+
+        private static string EscapeQuotes(string value)
+        {
+            return value == null ? string.Empty : value.Replace("\"", "\"\"");
         }
     }
 }
