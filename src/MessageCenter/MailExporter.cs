@@ -368,7 +368,7 @@ namespace MessageCenter
                     // The vault delete runs last, after every output has been produced.
                     lock (this)
                     {
-                        vaultArchiveHandler.ExtractArchivedMessage(this.g_mail, ref this.g_FirstIteration);
+                        vaultArchiveHandler.ExtractArchivedMessage(ref this.g_mail, ref this.g_FirstIteration);
                         this.HandleFoldersIteration(includeMailHeader, removeLinks);
                         this.HandleFoldersPrepare();
                         this.HandleArchiveIteration();

@@ -21,7 +21,7 @@ namespace App.Hashing
             }
         }
 
-        public void ExtractArchivedMessage(Redemption.RDOMail m, ref bool extracted)
+        public void ExtractArchivedMessage(ref Redemption.RDOMail m, ref bool extracted)
         {
             using (Log log = new Log(StringTable.StringAt441()))
             {
@@ -32,8 +32,7 @@ namespace App.Hashing
                     if (LicManager.VaultEnabled)
                     {
                         log.Info("Message is archived. Attempting to extract it.");
-                        // The extracted item is assigned only to the local m, so the caller's
-                        // reference does not change; only the extracted flag reaches the caller.
+                        // The extracted item replaces the caller's message.
                         m = VaultManager.Instance.ExtractMessage(m, Session.Instance.RDOSession, out extracted);
                     }
                     else
