@@ -48,16 +48,22 @@ namespace App.Hashing
 		{
 			ManagementScope scope = new ManagementScope(@"\\localhost\root\cimv2");
 			scope.Connect();
-			ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT * from WIN32_Printer");
-
-			foreach (ManagementObject printerState in mos.Get())
+			using (ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT * from WIN32_Printer"))
+			using (ManagementObjectCollection printers = mos.Get())
 			{
-				if (printerState["Name"].ToString().ToLower().Equals(printer.ToLower()))
+				foreach (ManagementObject printerState in printers)
 				{
-					if (printerState["PrinterState"].ToString().ToLower().Equals("ошибка"))
-						return false;
-					else
-						return true;
+					using (printerState)
+					{
+						if (printerState["Name"].ToString().ToLower().Equals(printer.ToLower()))
+						{
+							/* PrinterState holds the spooler status flags: 0x2 error, 0x80 offline */
+							if ((Convert.ToUInt32(printerState["PrinterState"]) & 0x82) != 0)
+								return false;
+							else
+								return true;
+						}
+					}
 				}
 			}
 			return false;
