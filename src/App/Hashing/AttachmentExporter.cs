@@ -99,77 +99,82 @@ namespace App.Hashing
 
 					try
 					{
-						ManuallySelectAttachmentsForm attachmentsSelectionPrompt = new ManuallySelectAttachmentsForm();
-						attachmentsSelectionPrompt.InitWithAttachmentList(attachmentsToEMailSelection, profile);
-						attachmentsSelectionPrompt.Text = title;
-
-						if (attachmentsSelectionPrompt.ShowDialog(ProgressDialog.Instance) == DialogResult.OK)
+						using (ManuallySelectAttachmentsForm attachmentsSelectionPrompt = new ManuallySelectAttachmentsForm())
 						{
-							// The skip flag is copied back on both OK and cancel so the caller's
-							// choice persists across messages.
-							ignoreNextManualSelection = attachmentsSelectionPrompt.IgnoreNextManualSelection;
+							attachmentsSelectionPrompt.InitWithAttachmentList(attachmentsToEMailSelection, profile);
+							attachmentsSelectionPrompt.Text = title;
 
-							foreach (RDOAttachment attsch in attachmentsSelectionPrompt.SelectedAttachments)
+							if (attachmentsSelectionPrompt.ShowDialog(ProgressDialog.Instance) == DialogResult.OK)
 							{
-								// Created lazily, so no folder appears for a message whose
-								// selection ends up empty.
-								if (!Directory.Exists(outputFolder))
+								// The skip flag is copied back on both OK and cancel so the caller's
+								// choice persists across messages.
+								ignoreNextManualSelection = attachmentsSelectionPrompt.IgnoreNextManualSelection;
+
+								foreach (RDOAttachment attsch in attachmentsSelectionPrompt.SelectedAttachments)
 								{
-									Directory.CreateDirectory(outputFolder);
-								}
-
-								string attachmentName = attsch.FileName;
-								string invalidChars = new string(Path.GetInvalidFileNameChars());
-								invalidChars += StringTable.StringAt315();
-								// Invalid filename characters plus an extra set are replaced with
-								// underscores before the name is combined with the folder.
-								attachmentName = ExportProfileHelper.ValidateName(attachmentName, invalidChars.ToCharArray(), '_');
-								attachmentName = Path.Combine(outputFolder, attachmentName);
-
-								ActionForExistedFiles existFileAction = profile.ActionForExistingFiles;
-								attachmentName = ExportProfileHelper.GetFileName(attachmentName, existFileAction, CompressZipMethod.None);
-
-								bool attachmentExist = false;
-
-								// Retries until the save succeeds; the handler must throw to stop
-								// it, otherwise a persistent failure loops forever.
-								while (true)
-								{
-									try
+									// Created lazily, so no folder appears for a message whose
+									// selection ends up empty.
+									if (!Directory.Exists(outputFolder))
 									{
-										// Archive-type attachments are expanded, and their
-										// extracted files are added to the list inside that call
-										// instead of the archive itself.
-										if (Path.GetExtension(attachmentName).ToLower() == StringTable.StringAt391() || Path.GetExtension(attachmentName).ToLower() == StringTable.StringAt400())
-										{
-											attachmentExist = true;
-											attsch.SaveAsFile(attachmentName);
-											ExportAttachmentsImitationSaveAsFile(attachmentName, outputFolder, ref attachmentFileNames);
-										}
-										else
-										{
-											attsch.SaveAsFile(attachmentName);
-										}
-										break;
+										Directory.CreateDirectory(outputFolder);
 									}
-									catch (Exception ex)
-									{
-										exceptionHandler.Invoke(mail, ex);
-									}
-								}
 
-								if (!attachmentExist)
-								{
-								attachmentFileNames.Add(new AttachmentInfo(attachmentName, string.Empty, false));
+									string attachmentName = attsch.FileName;
+									string invalidChars = new string(Path.GetInvalidFileNameChars());
+									invalidChars += StringTable.StringAt315();
+									// Invalid filename characters plus an extra set are replaced with
+									// underscores before the name is combined with the folder.
+									attachmentName = ExportProfileHelper.ValidateName(attachmentName, invalidChars.ToCharArray(), '_');
+									attachmentName = Path.Combine(outputFolder, attachmentName);
+
+									ActionForExistedFiles existFileAction = profile.ActionForExistingFiles;
+									attachmentName = ExportProfileHelper.GetFileName(attachmentName, existFileAction, CompressZipMethod.None);
+
+									bool attachmentExist = false;
+
+									// Retries until the save succeeds; the handler must throw to stop
+									// it, otherwise a persistent failure loops forever.
+									while (true)
+									{
+										try
+										{
+											// Archive-type attachments are expanded, and their
+											// extracted files are added to the list inside that call
+											// instead of the archive itself, if it adds any.
+											if (Path.GetExtension(attachmentName).ToLower() == StringTable.StringAt391() || Path.GetExtension(attachmentName).ToLower() == StringTable.StringAt400())
+											{
+												attachmentExist = true;
+												attsch.SaveAsFile(attachmentName);
+												int listed = attachmentFileNames.Count;
+												ExportAttachmentsImitationSaveAsFile(attachmentName, outputFolder, ref attachmentFileNames);
+												// An archive that expands to nothing is recorded itself.
+												attachmentExist = attachmentFileNames.Count != listed;
+											}
+											else
+											{
+												attsch.SaveAsFile(attachmentName);
+											}
+											break;
+										}
+										catch (Exception ex)
+										{
+											exceptionHandler.Invoke(mail, ex);
+										}
+									}
+
+									if (!attachmentExist)
+									{
+									attachmentFileNames.Add(new AttachmentInfo(attachmentName, string.Empty, false));
+									}
 								}
 							}
-						}
-						else
-						{
-							ignoreNextManualSelection = attachmentsSelectionPrompt.IgnoreNextManualSelection;
-						}
+							else
+							{
+								ignoreNextManualSelection = attachmentsSelectionPrompt.IgnoreNextManualSelection;
+							}
 
-						return attachmentFileNames;
+							return attachmentFileNames;
+						}
 					}
 					catch (Exception ex)
 					{
@@ -287,11 +292,12 @@ namespace App.Hashing
 										attachmentExist = true;
 										attachment.SaveAsFile(attachmentName);
 
+										int listed = attachmentFileNames.Count;
 										ExportAttachmentsImitationSaveAsFile(attachmentName, outputFolder, ref attachmentFileNames);
 
-										// If the expansion added nothing and the list is still
-										// empty, the archive file itself is recorded instead.
-										if (attachmentFileNames.Count == 0)
+										// If the expansion added nothing, the archive file itself
+										// is recorded instead.
+										if (attachmentFileNames.Count == listed)
 										{
 											attachmentExist = false;
 										}
