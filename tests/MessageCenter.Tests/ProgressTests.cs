@@ -120,6 +120,21 @@ namespace MessageCenter.Tests
         }
 
         [Fact]
+        public void TheErrorMenuItemsDoNothingOnceRetriesEmptiedTheList()
+        {
+            FailedDelimitedExport(out string target);
+            ProgressDialog dialog = ProgressDialog.Instance;
+            Directory.Delete(target);
+            Member<ToolStripMenuItem>(dialog, "MarkAsSpamSurelyToolStripMenuItem1").PerformClick();
+            Assert.Equal(0, ProgressDialog.ErrorsCount);
+
+            int sent = SentCount();
+            Member<ToolStripMenuItem>(dialog, "ShowErrorMenuItem").PerformClick();
+            Member<ToolStripMenuItem>(dialog, "manualErrorSend_ToSupport_To").PerformClick();
+            Assert.Equal(sent, SentCount());
+        }
+
+        [Fact]
         public void StopCancelsTheRestOfTheRun()
         {
             string output = AddInFixture.NewFolder();

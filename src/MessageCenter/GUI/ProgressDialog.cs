@@ -480,6 +480,10 @@ namespace MessageCenter.GUI
             // The current error is added to the trace just before the whole trace log is mailed,
             // so it appears last in the report.
             ErrorDetails ed = this.GetCurrentError();
+            if (ed == null)
+            {
+                return;
+            }
 
             Tracer.TraceLine("News:");
             Tracer.TraceException(ed.Exception, false, ErrorLevel.Error);
@@ -494,7 +498,12 @@ namespace MessageCenter.GUI
         /// </summary>
         private void ShowError(object sender, EventArgs e)
         {
-            var ex = GetCurrentError().Exception;
+            var ed = GetCurrentError();
+            if (ed == null)
+            {
+                return;
+            }
+            var ex = ed.Exception;
 
             // показываем окно с фатальной ошибкой
             var formCrit = new CriticalErrorForm(Context.MainForm, ex.Message, ex.StackTrace);
