@@ -120,6 +120,29 @@ namespace MessageCenter.Tests
         }
 
         [Fact]
+        public void AFinishedOrClosedRunReleasesItsDialog()
+        {
+            ProgressDialog finished = null;
+            ProcessEventHandler keep = (s, e) => finished = finished ?? ProgressDialog.Instance;
+            fx.Select("Plain text", "Notes attached");
+            Session.Instance.ProcessLoop += keep;
+            try
+            {
+                fx.AddIn.ExportSelection(fx.Application, StartTests.Profile(ExportFormat.DELIMITEDTEXT, AddInFixture.NewFolder()));
+            }
+            finally
+            {
+                Session.Instance.ProcessLoop -= keep;
+            }
+            FailedDelimitedExport(out _);
+            ProgressDialog failed = ProgressDialog.Instance;
+            Member<Button>(failed, "_stopButton").PerformClick();
+
+            Assert.True(finished.IsDisposed);
+            Assert.True(failed.IsDisposed);
+        }
+
+        [Fact]
         public void TheErrorMenuItemsDoNothingOnceRetriesEmptiedTheList()
         {
             FailedDelimitedExport(out string target);

@@ -143,11 +143,14 @@ namespace MessageCenter.GUI
             if (ed != null)
             {
                 // Only the current row is retried, and it leaves the grid only when the handler
-                // returns true.
+                // returns true. As in MarkAsSpamSurelyToolStripMenuItem_Click, _canRetry is off
+                // so that the retry's final step does not close this dialog.
+                _canRetry = false;
                 if (ProcessAndRetryClick(new RDOMail[] { ed.Mail }))
                 {
                     _bindingSource.Remove(ed);
                 }
+                _canRetry = true;
             }
         }
 
@@ -215,7 +218,16 @@ namespace MessageCenter.GUI
                     }
                     else
                     {
-                        _self.Hide();
+                        // The dialog is closed, which releases it. During a single-row retry its
+                        // own handler still uses it afterwards, so there it is only hidden.
+                        if (_canRetry)
+                        {
+                            _self.Close();
+                        }
+                        else
+                        {
+                            _self.Hide();
+                        }
                         // Removing a delegate's own invocation list from itself leaves null, so
                         // every RetryClick and ProcessAndRetryClick subscriber is dropped. Callers
                         // must subscribe again for the next dialog.
