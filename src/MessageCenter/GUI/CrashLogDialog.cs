@@ -23,18 +23,19 @@ namespace MessageCenter.GUI
         {
             lock (_lockobj)
             {
-                CrashLogDialog dlg = new CrashLogDialog();
+                using (CrashLogDialog dlg = new CrashLogDialog())
+                {
+                    dlg.richText.Text = logReportText;
 
-                dlg.richText.Text = logReportText;
-
-                // With a new MAPI session the checkbox is disabled but still checked by default,
-                // so tosendreport is returned as true.
-                dlg.checkBox1.Enabled = !isCreateNewMAPISession;
+                    // With a new MAPI session the checkbox is disabled but still checked by default,
+                    // so tosendreport is returned as true.
+                    dlg.checkBox1.Enabled = !isCreateNewMAPISession;
 
 
-                dlg.ShowDialog();
+                    dlg.ShowDialog();
 
-                tosendreport = dlg.IsSendReportError;
+                    tosendreport = dlg.IsSendReportError;
+                }
             }
         }
 
