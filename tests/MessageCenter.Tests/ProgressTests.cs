@@ -120,6 +120,44 @@ namespace MessageCenter.Tests
         }
 
         [Fact]
+        public void AFinishedOrClosedRunReleasesItsDialog()
+        {
+            ProgressDialog finished = null;
+            ProcessEventHandler keep = (s, e) => finished = finished ?? ProgressDialog.Instance;
+            fx.Select("Plain text", "Notes attached");
+            Session.Instance.ProcessLoop += keep;
+            try
+            {
+                fx.AddIn.ExportSelection(fx.Application, StartTests.Profile(ExportFormat.DELIMITEDTEXT, AddInFixture.NewFolder()));
+            }
+            finally
+            {
+                Session.Instance.ProcessLoop -= keep;
+            }
+            FailedDelimitedExport(out _);
+            ProgressDialog failed = ProgressDialog.Instance;
+            Member<Button>(failed, "_stopButton").PerformClick();
+
+            Assert.True(finished.IsDisposed);
+            Assert.True(failed.IsDisposed);
+        }
+
+        [Fact]
+        public void TheErrorMenuItemsDoNothingOnceRetriesEmptiedTheList()
+        {
+            FailedDelimitedExport(out string target);
+            ProgressDialog dialog = ProgressDialog.Instance;
+            Directory.Delete(target);
+            Member<ToolStripMenuItem>(dialog, "MarkAsSpamSurelyToolStripMenuItem1").PerformClick();
+            Assert.Equal(0, ProgressDialog.ErrorsCount);
+
+            int sent = SentCount();
+            Member<ToolStripMenuItem>(dialog, "ShowErrorMenuItem").PerformClick();
+            Member<ToolStripMenuItem>(dialog, "manualErrorSend_ToSupport_To").PerformClick();
+            Assert.Equal(sent, SentCount());
+        }
+
+        [Fact]
         public void StopCancelsTheRestOfTheRun()
         {
             string output = AddInFixture.NewFolder();
