@@ -300,6 +300,31 @@ namespace MessageCenter.Tests
             Assert.Equal(new[] { Path.Combine("Bob Example", "2024", "06", "message.txt"), Path.Combine("Carol Example", "2024", "06", "message.txt") }, files);
         }
 
+        [Fact]
+        public void APathBeginningWithASeparatorIsRooted()
+        {
+            Assert.True(DelimonExtensions.IsPathRooted(Path.DirectorySeparatorChar + "Exports"));
+        }
+
+        [Fact]
+        public void ARetriedFolderTreeIsBuiltFromItsFirstPartAgain()
+        {
+            string[] parts = { "Exports", "a|b" };
+            // The handler mends the part before the retry, as a user does before "Retry".
+            var generator = new FolderTreeGenerator((message, ex) => parts[1] = "ab");
+
+            Assert.Equal(Path.Combine("Exports", "ab"), generator.MakeFolderTree(parts, true));
+        }
+
+        [Fact]
+        public void WithoutAHandlerAFolderTreeThatCannotBeBuiltFails()
+        {
+            var run = System.Threading.Tasks.Task.Run(() => Record.Exception(() => new FolderTreeGenerator().MakeFolderTree(new[] { "a|b" }, true)));
+
+            Assert.True(run.Wait(10000));
+            Assert.IsType<ArgumentException>(run.Result);
+        }
+
         /// <summary>
         /// Puts a copy of a test message with a new subject into the inbox (for options that change
         /// or remove the source message); returns the subject.

@@ -28,10 +28,11 @@ namespace MessageCenter.Classes.Export
             if (path.IndexOfAny(invalidPathChars) != -1)
                 throw new ArgumentException("Illegal characters in path");
 
-            // Only a drive-letter form counts as rooted: "C:\x" and "C:x" do, while "\x" and
-            // "\\server\share" do not.
-            return (Path.DirectorySeparatorChar != Path.VolumeSeparatorChar && path.Length > 1 &&
-                    path[1] == Path.VolumeSeparatorChar);
+            // A leading separator ("\x", "\\server\share") or a drive letter ("C:\x", "C:x")
+            // counts as rooted.
+            return (path[0] == Path.DirectorySeparatorChar || path[0] == Path.AltDirectorySeparatorChar ||
+                    (Path.DirectorySeparatorChar != Path.VolumeSeparatorChar && path.Length > 1 &&
+                    path[1] == Path.VolumeSeparatorChar));
         }
     }
 }

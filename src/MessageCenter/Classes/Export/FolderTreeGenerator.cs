@@ -11,8 +11,8 @@ namespace MessageCenter.Classes.Export
     public class FolderTreeGenerator
     {
         /// <summary>
-        /// Optional; when null, failures inside MakeFolderTree are swallowed and the operation is
-        /// retried.
+        /// Optional; when null, failures inside MakeFolderTree are thrown to the caller; when set, it
+        /// decides whether the operation is retried.
         /// </summary>
         public ExceptionHandlerDelegate ExceptionHandler;
 
@@ -56,8 +56,6 @@ namespace MessageCenter.Classes.Export
 
             using (Log log = new Log(StringTable.StringAt417()))
             {
-                // Reset only once, outside the retry loop, so a retry combines the parts onto
-                // whatever path the failed pass left behind.
                 string strPath = string.Empty;
                 // Retries until the tree is built or the input is only validated; each failure
                 // goes to ExceptionHandler and the whole path is rebuilt from the first part, so a
@@ -66,6 +64,8 @@ namespace MessageCenter.Classes.Export
                 {
                     try
                     {
+                        // Each pass starts from an empty path.
+                        strPath = string.Empty;
                         // Path.Combine drops everything before a rooted part, so a later part such
                         // as "D:\x" replaces the path built so far.
                         foreach (string strPart in arr)
@@ -76,10 +76,10 @@ namespace MessageCenter.Classes.Export
                                 // Remove bad path name characters.
                                 string part = ExportProfileHelper.RemovePathNameIlegalChars(strPart);
 
-                                // if it starts with a badly entered backslash, make it relative. Test "//Test," 
+                                // A relative part loses its backslashes, so it stays one folder level.
                                 if (!DelimonExtensions.IsPathRooted(part))
                                     strPath = Path.Combine(strPath, part.Replace("\\", "_"));
-                                else // rooted, with a drive letter.
+                                else // rooted: a drive letter, a leading separator or a network share.
                                     strPath = Path.Combine(strPath, part);
                             }
                         }
@@ -122,19 +122,25 @@ namespace MessageCenter.Classes.Export
                     }
                     catch (IOException ex)
                     {
-                        // Without a handler the failure is swallowed and the loop simply retries.
+                        // Without a handler the failure goes to the caller instead of a retry.
                         if (ExceptionHandler != null)
                             ExceptionHandler(StringTable.StringAt420(), ex);
+                        else
+                            throw;
                     }
                     catch (UnauthorizedAccessException ex)
                     {
                         if (ExceptionHandler != null)
                             ExceptionHandler(StringTable.StringAt421(), ex);
+                        else
+                            throw;
                     }
                     catch (ArgumentException ex)
                     {
                         if (ExceptionHandler != null)
                             ExceptionHandler(StringTable.StringAt422(), ex);
+                        else
+                            throw;
                     }
                 }
 
