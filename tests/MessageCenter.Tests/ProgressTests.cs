@@ -176,6 +176,29 @@ namespace MessageCenter.Tests
         }
 
         [Fact]
+        public void IgnoreSkipsAMessageWhoseWorkingCopyCannotBeMade()
+        {
+            string output = AddInFixture.NewFolder();
+            // The working copy of the message is made in Drafts: a file in its place stops that.
+            string drafts = Directory.CreateDirectory(Path.Combine(fx.MailboxRoot, "Mailbox", "Drafts")).FullName;
+            Directory.Move(drafts, drafts + ".away");
+            File.WriteAllText(drafts, "");
+            fx.Select("Notes attached");
+            WhenShown<ErrorDialog>(d => Member<Button>(d, "_btnIgnore").PerformClick());
+            try
+            {
+                fx.AddIn.ExportSelection(fx.Application, StartTests.Profile(ExportFormat.MSG, output));
+            }
+            finally
+            {
+                File.Delete(drafts);
+                Directory.Move(drafts + ".away", drafts);
+            }
+
+            Assert.Equal(0, ProgressDialog.ErrorsCount);
+        }
+
+        [Fact]
         public void AnErrorShowsTheCrashDialogWhichSendsTheReport()
         {
             string shown = null;

@@ -96,9 +96,9 @@ namespace MessageCenter.Classes.Export.Exporters
                     }
                     finally
                     {
-                        // If CopyMailWithBody throws, mailCopy is still null and this line throws,
-                        // hiding the first error.
-                        mailCopy.Delete(System.Type.Missing);
+                        // If CopyMailWithBody throws, mailCopy is still null and there is no copy to delete.
+                        if (mailCopy != null)
+                            mailCopy.Delete(System.Type.Missing);
                     }
                 }
             }
