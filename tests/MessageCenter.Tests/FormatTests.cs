@@ -113,6 +113,29 @@ namespace MessageCenter.Tests
             Assert.Equal(new[] { Html, Plain }, Mbox(Out(profile, Html)));
         }
 
+        [Fact]
+        public void AMessageThatCannotBeAppendedLeavesTheEarlierOnesInTheMbox()
+        {
+            ExportProfile profile = Profile(ExportFormat.MBOX);
+            FileStream other = null;
+            // After the first message another program reads the mbox file and lets others only read it.
+            ProcessEventHandler open = (s, e) => { if (e.StepDesc == Html) other = File.OpenRead(Out(profile, Html)); };
+            Session.Instance.ProcessLoop += open;
+            try
+            {
+                Export(profile, Html, Plain);
+            }
+            finally
+            {
+                Session.Instance.ProcessLoop -= open;
+                other?.Dispose();
+                while (ProgressDialog.Instance != null)
+                    ProgressDialog.Terminate();
+            }
+
+            Assert.Equal(new[] { Html }, Mbox(Out(profile, Html)));
+        }
+
         private static List<string> Mbox(string path)
         {
             var subjects = new List<string>();

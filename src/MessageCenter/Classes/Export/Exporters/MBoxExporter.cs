@@ -23,12 +23,14 @@ namespace MessageCenter.Classes.Export.Exporters
             {
                 b.ExportToBasicFormats(htmlFilename, Redemption.rdoSaveAsType.olRFC822, includeMailHeader, mail, removeLinks, false);
 
+                // Earlier messages in the mbox file must not be lost when this one cannot be appended.
+                bool holdsEarlierMessages = File.Exists(filename);
                 try
                 {
                     // Fetch message contents.
                     byte[] messageContents = File.ReadAllBytes(htmlFilename);
 
-                    string headerString = "From " + mail.SenderEmailAddress + " " + mail.ReceivedTime.ToString(@"ddd MMM dd HH:mm:ss yyyy") + System.Environment.NewLine;
+                    string headerString = "From " + mail.SenderEmailAddress + " " + mail.ReceivedTime.ToString(@"ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.InvariantCulture) + System.Environment.NewLine;
                     byte[] contents = System.Text.Encoding.Default.GetBytes(headerString);
 
                     // Write out message.
@@ -41,6 +43,8 @@ namespace MessageCenter.Classes.Export.Exporters
                 }
                 catch
                 {
+                    if (holdsEarlierMessages)
+                        throw;
                     try
                     {
                         File.Delete(filename);
