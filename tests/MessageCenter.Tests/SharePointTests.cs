@@ -119,6 +119,24 @@ namespace MessageCenter.Tests
         }
 
         [Fact]
+        public void AttachmentsPerMessageGoBesideTheMessageInItsTreeFolder()
+        {
+            using (Server server = StartServer())
+            {
+                ExportProfile profile = Profile(server, "secret");
+                profile.ExportAttachments = ExportAttachmentsMode.SubfolderPerMessage;
+                profile.OutputFolder.GenerateFolderTree = GenerateFolderTreeSelect.UseTemplate;
+                profile.OutputFolder.WizardNamingSchema.ActiveFields = new NSField[] { new FromNameNSField() };
+                fx.Select("Notes attached");
+
+                Assert.Equal("", Export(profile));
+
+                Assert.Equal(new[] { "/sites/mc/Shared Documents/Carol Example/Notes attached.txt",
+                                     "/sites/mc/Shared Documents/Carol Example/notes.txt" }, server.Documents());
+            }
+        }
+
+        [Fact]
         public void APerMessageArchiveIsWhatTheServerReceives()
         {
             using (Server server = StartServer())

@@ -67,7 +67,9 @@ namespace MessageCenter.Classes.Export.Exporters
                             }
                             else
                             {
-                                folderAttachmentPath = folder_url;
+                                // uri already names the message file in folder_url, so the
+                                // attachments resolve beside it.
+                                folderAttachmentPath = string.Empty;
                             }
                             if (attlist != null)
                             {
