@@ -341,6 +341,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportAppointmentItem(appointmentItem, filename);
                         }
+                        found = true;
                     }
                 }
 
@@ -357,6 +358,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportContactItem(contactItem, filename);
                         }
+                        found = true;
                     }
                 }
 
@@ -374,6 +376,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportTaskItem(taskItem, filename);
                         }
+                        found = true;
                     }
                 }
 
@@ -390,6 +393,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportTaskItem(taskItem, filename);
                         }
+                        found = true;
                     }
                 }
 
@@ -406,6 +410,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportNoteItem(noteItem, filename);
                         }
+                        found = true;
                     }
                 }
 
@@ -422,8 +427,13 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportJournalItem(journalItem, filename);
                         }
+                        found = true;
                     }
                 }
+
+                // Other items (meeting requests, posts, reports) are left to the caller's HTML save.
+                if (!found)
+                    throw new Exception(BasicStrings.ME_EXPORT_HTML_ITEM_FROM_ID_FAILED_TO_EXPORTIT + filename);
             }
         }
 
@@ -448,7 +458,9 @@ namespace MessageCenter.Classes.Export.Exporters
                     htmlBody = htmlBody.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, htmlBody);
+            // Its byte order mark lets ReplaceImgSrc read the file back as UTF-8 whatever the
+            // mail's code page.
+            File.WriteAllText(filename, htmlBody, Encoding.UTF8);
         }
 
         private void ExportDocumentItem(Outlook.DocumentItem documentItem, string filename)
@@ -472,7 +484,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     body = body.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
 
         private void ExportAppointmentItem(Outlook.AppointmentItem appointmentItem, string filename)
@@ -496,7 +508,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     body = body.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
 
         private void ExportContactItem(Outlook.ContactItem contactItem, string filename)
@@ -520,7 +532,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     body = body.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
 
         private void ExportTaskItem(Outlook.TaskItem taskItem, string filename)
@@ -544,14 +556,14 @@ namespace MessageCenter.Classes.Export.Exporters
                     body = body.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
 
         private void ExportNoteItem(Outlook.NoteItem noteItem, string filename)
         { 
             string body = noteItem.Body;
             string directory = Path.GetDirectoryName(filename);
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
 
         private void ExportJournalItem(Outlook.JournalItem journalItem, string filename)
@@ -575,7 +587,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     body = body.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
     }
 }
