@@ -40,9 +40,8 @@ namespace MessageCenter.Classes
 
 			public int GetHashCode(T obj)
 			{
-				// A null key throws here, even though Equals accepts nulls, so selectors must not
-				// return null when used for hashing.
-				return identitySelector.Invoke(obj).GetHashCode();
+				// A null key hashes to 0, as Equals accepts null keys.
+				return identitySelector.Invoke(obj)?.GetHashCode() ?? 0;
 			}
 		}
 	}

@@ -96,10 +96,9 @@ namespace MessageCenter.Classes
                 {
                     Id = folder.EntryID;
                     Name = folder.Name;
-                    // folder.Folders is read twice here; only the second copy is kept and released
-                    // below, so the first is left to the runtime.
-                    Children = new List<DirectorySelectionModel>(folder.Folders.Count);
+                    // folder.Folders is read once, kept and released below.
                     folders = folder.Folders;
+                    Children = new List<DirectorySelectionModel>(folders.Count);
                     for (int i = 1; i <= folders.Count; i++)
                     {
                         try

@@ -53,6 +53,7 @@ namespace MessageCenter.Classes.Mail
 			Microsoft.Office.Interop.Outlook.MAPIFolder oDrafts = null;
 			Microsoft.Office.Interop.Outlook.Items oItems = null;
 			Microsoft.Office.Interop.Outlook.MailItem oEmail = null;
+			Microsoft.Office.Interop.Outlook.Attachments oAttachments = null;
 
 			try
 			{
@@ -66,9 +67,10 @@ namespace MessageCenter.Classes.Mail
 
 				// Attachment positions start at 1 and follow the array order.
 				int k = 1;
+				oAttachments = oEmail.Attachments;
 				foreach (string attachment in attachments)
 				{
-					oEmail.Attachments.Add(attachment, OlAttachmentType.olByValue, k, Path.GetFileName(attachment));
+					MessageCenter.Utils.ComObject.Release(oAttachments.Add(attachment, OlAttachmentType.olByValue, k, Path.GetFileName(attachment)));
 					k++;
 				}
 
@@ -87,6 +89,7 @@ namespace MessageCenter.Classes.Mail
 			{
 				// Released in reverse order of acquisition, and in finally so COM references are
 				// freed on both success and failure.
+				if (oAttachments != null) MessageCenter.Utils.ComObject.Release(oAttachments);
 				if (oEmail != null) MessageCenter.Utils.ComObject.Release(oEmail);
 				if (oItems != null) MessageCenter.Utils.ComObject.Release(oItems);
 				if (oDrafts != null) MessageCenter.Utils.ComObject.Release(oDrafts);
@@ -97,7 +100,11 @@ namespace MessageCenter.Classes.Mail
 		public static RDOMail CopyMailWithBody(RDOMail mail)
 		{
 			// The copy is created in the Drafts folder of the current session.
-			RDOMail newMail = Session.Instance.RDOSession.GetDefaultFolder(rdoDefaultFolders.olFolderDrafts).Items.Add(StringTable.StringAt137());
+			RDOFolder drafts = Session.Instance.RDOSession.GetDefaultFolder(rdoDefaultFolders.olFolderDrafts);
+			RDOItems items = drafts.Items;
+			RDOMail newMail = items.Add(StringTable.StringAt137());
+			MessageCenter.Utils.ComObject.Release(items);
+			MessageCenter.Utils.ComObject.Release(drafts);
 
 			// Copy the properties of original e-mail
 			mail.CopyTo(newMail);

@@ -46,6 +46,8 @@ namespace MessageCenter.Classes.Windows
 					break;
 				}
 			}
+			foreach (Process p in processes)
+				p.Dispose();
 
 			return new WindowWrapper(handle);
 		}
@@ -63,6 +65,8 @@ namespace MessageCenter.Classes.Windows
 					break;
 				}
 			}
+			foreach (Process p in processes)
+				p.Dispose();
 
 			return new WindowWrapper(handle);
 		}

@@ -201,11 +201,16 @@ namespace MessageCenter.Classes.Export.Exporters
                 {
                     StringBuilder recipients = new StringBuilder();
                     // RDOMail.To doesn't return a TO in some cases, so we'll build it.
-                    foreach (RDORecipient recipient in mail.Recipients)
+                    RDORecipients mailRecipients = mail.Recipients;
+                    foreach (RDORecipient recipient in mailRecipients)
                     {
-                        recipients.Append(MailHelper.GetRecipientAddress(recipient.AddressEntry));
+                        RDOAddressEntry addressEntry = recipient.AddressEntry;
+                        recipients.Append(MailHelper.GetRecipientAddress(addressEntry));
                         recipients.Append(HEADER_SENDER_SEPARATOR);
+                        MessageCenter.Utils.ComObject.Release(addressEntry);
+                        MessageCenter.Utils.ComObject.Release(recipient);
                     }
+                    MessageCenter.Utils.ComObject.Release(mailRecipients);
                     toRecipients = recipients.ToString();
                 }
                 if (!string.IsNullOrEmpty(toRecipients))
