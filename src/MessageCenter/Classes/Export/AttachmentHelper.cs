@@ -245,11 +245,10 @@ namespace MessageCenter.Classes.Export
                                     {
                                         zipresult = true;
                                         Attachment.SaveAsFile(filename);
+                                        int listedBefore = attachfileslist.Count;
                                         unpackArchive(filename, folder, ref attachfileslist);
                                         // An archive that yields no files is listed as itself.
-                                        // This check looks at the whole list, so it only catches
-                                        // the case where nothing at all has been collected yet.
-                                        if (attachfileslist.Count == 0)
+                                        if (attachfileslist.Count == listedBefore)
                                         {
                                             zipresult = false;
                                         }

@@ -46,30 +46,32 @@ namespace MessageCenter.Classes.Export
 					if (profile.ExportName.ExportNameEmptySelection == MessageCenter.Utils.ExportNameEmptySelection.Prompt)
 					{
 						//Propmpt name
-						MessageCenter.GUI.GetFileNameDialog fileNameDialog = new MessageCenter.GUI.GetFileNameDialog();
-						if (mail.Subject == null)
+						using (MessageCenter.GUI.GetFileNameDialog fileNameDialog = new MessageCenter.GUI.GetFileNameDialog())
 						{
-							fileNameDialog.Text = StringTable.StringAt409();
-						}
-						else
-						{
-							fileNameDialog.Text = StringTable.StringAt410() + mail.Subject + StringTable.StringAt411();
-       					}
-						if (DialogResult.OK == fileNameDialog.ShowDialog())
-						{
-							exportName = fileNameDialog.FileName;
-						}
-						else
-						{
-							// Ignore cancels just this message; any other dismissal cancels the
-							// whole export.
-							if (DialogResult.Ignore == fileNameDialog.DialogResult)
+							if (mail.Subject == null)
 							{
-								throw new MessageCenter.Utils.CancelExportMessageException();
+								fileNameDialog.Text = StringTable.StringAt409();
 							}
 							else
 							{
-								throw new MessageCenter.Utils.CancelExportException();
+								fileNameDialog.Text = StringTable.StringAt410() + mail.Subject + StringTable.StringAt411();
+	       					}
+							if (DialogResult.OK == fileNameDialog.ShowDialog())
+							{
+								exportName = fileNameDialog.FileName;
+							}
+							else
+							{
+								// Ignore cancels just this message; any other dismissal cancels the
+								// whole export.
+								if (DialogResult.Ignore == fileNameDialog.DialogResult)
+								{
+									throw new MessageCenter.Utils.CancelExportMessageException();
+								}
+								else
+								{
+									throw new MessageCenter.Utils.CancelExportException();
+								}
 							}
 						}
 					}

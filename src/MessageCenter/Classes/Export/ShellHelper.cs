@@ -52,11 +52,13 @@ namespace MessageCenter.Classes.Export
             info.RedirectStandardOutput = true;
             info.UseShellExecute = false;
             info.CreateNoWindow = true;
-            Process proc = new Process { StartInfo = info };
-            proc.Start();
-            // Blocks the worker thread until the process closes its output; the process object is
-            // never disposed.
-            Console.WriteLine(proc.StandardOutput.ReadToEnd());
+            using (Process proc = new Process { StartInfo = info })
+            {
+                proc.Start();
+                // Blocks the worker thread until the process closes its output and ends.
+                Console.WriteLine(proc.StandardOutput.ReadToEnd());
+                proc.WaitForExit();
+            }
         }
     }
 }

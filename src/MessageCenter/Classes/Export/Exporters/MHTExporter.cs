@@ -118,14 +118,14 @@ namespace MessageCenter.Classes.Export.Exporters
                         }
                         catch
                         {
-                            extraInformation += mail.SenderName;
+                            extraInformation += $"From: {mail.SenderName}\r\n";
                         }
                     }
                 }
 
                 if (mail.Sent)
                 {
-                    extraInformation += $"Date: {mail.SentOn.ToLongTimeString()} {mail.SentOn.ToLongDateString()}\r\n";
+                    extraInformation += $"Date: {mail.SentOn.ToUniversalTime().ToString("r")}\r\n";
                 }
 
                 extraInformation += $"To: {mail.To}\r\n";
@@ -145,7 +145,8 @@ namespace MessageCenter.Classes.Export.Exporters
                         if (indexOfBody > -1)
                         {
                             extraInformation = extraInformation.Replace(HTML_CLOSING_TAG_BODY_END, NEW_LINE);
-                            index = indexOfBody + html.Length;
+                            // After the whole opening tag, not inside it.
+                            index = bodyLower.IndexOf('>', indexOfBody) + 1;
                         }
                         else if (!string.IsNullOrEmpty(mail.Body))
                         {

@@ -98,7 +98,8 @@ namespace MessageCenter.Classes.Export.Exporters
                         converter.Properties.Add("file_name", new Property(mail.Subject));
                         converter.Properties.Add("cachefolder", new Property(Folders.GetTemp()));
 
-                        pdf_data = converter.Convert(ConvData.CreateFromFile(exported_file));
+                        using (IConvData html_data = ConvData.CreateFromFile(exported_file))
+                            pdf_data = converter.Convert(html_data);
 
                         if (pdf_data == null)
                         {
