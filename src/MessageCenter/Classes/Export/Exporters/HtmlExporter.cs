@@ -201,11 +201,16 @@ namespace MessageCenter.Classes.Export.Exporters
                 {
                     StringBuilder recipients = new StringBuilder();
                     // RDOMail.To doesn't return a TO in some cases, so we'll build it.
-                    foreach (RDORecipient recipient in mail.Recipients)
+                    RDORecipients mailRecipients = mail.Recipients;
+                    foreach (RDORecipient recipient in mailRecipients)
                     {
-                        recipients.Append(MailHelper.GetRecipientAddress(recipient.AddressEntry));
+                        RDOAddressEntry addressEntry = recipient.AddressEntry;
+                        recipients.Append(MailHelper.GetRecipientAddress(addressEntry));
                         recipients.Append(HEADER_SENDER_SEPARATOR);
+                        MessageCenter.Utils.ComObject.Release(addressEntry);
+                        MessageCenter.Utils.ComObject.Release(recipient);
                     }
+                    MessageCenter.Utils.ComObject.Release(mailRecipients);
                     toRecipients = recipients.ToString();
                 }
                 if (!string.IsNullOrEmpty(toRecipients))
@@ -341,6 +346,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportAppointmentItem(appointmentItem, filename);
                         }
+                        found = true;
                     }
                 }
 
@@ -357,6 +363,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportContactItem(contactItem, filename);
                         }
+                        found = true;
                     }
                 }
 
@@ -374,6 +381,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportTaskItem(taskItem, filename);
                         }
+                        found = true;
                     }
                 }
 
@@ -390,6 +398,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportTaskItem(taskItem, filename);
                         }
+                        found = true;
                     }
                 }
 
@@ -406,6 +415,7 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportNoteItem(noteItem, filename);
                         }
+                        found = true;
                     }
                 }
 
@@ -422,8 +432,13 @@ namespace MessageCenter.Classes.Export.Exporters
                         {
                             ExportJournalItem(journalItem, filename);
                         }
+                        found = true;
                     }
                 }
+
+                // Other items (meeting requests, posts, reports) are left to the caller's HTML save.
+                if (!found)
+                    throw new Exception(BasicStrings.ME_EXPORT_HTML_ITEM_FROM_ID_FAILED_TO_EXPORTIT + filename);
             }
         }
 
@@ -448,7 +463,9 @@ namespace MessageCenter.Classes.Export.Exporters
                     htmlBody = htmlBody.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, htmlBody);
+            // Its byte order mark lets ReplaceImgSrc read the file back as UTF-8 whatever the
+            // mail's code page.
+            File.WriteAllText(filename, htmlBody, Encoding.UTF8);
         }
 
         private void ExportDocumentItem(Outlook.DocumentItem documentItem, string filename)
@@ -472,7 +489,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     body = body.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
 
         private void ExportAppointmentItem(Outlook.AppointmentItem appointmentItem, string filename)
@@ -496,7 +513,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     body = body.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
 
         private void ExportContactItem(Outlook.ContactItem contactItem, string filename)
@@ -520,7 +537,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     body = body.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
 
         private void ExportTaskItem(Outlook.TaskItem taskItem, string filename)
@@ -544,14 +561,14 @@ namespace MessageCenter.Classes.Export.Exporters
                     body = body.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
 
         private void ExportNoteItem(Outlook.NoteItem noteItem, string filename)
         { 
             string body = noteItem.Body;
             string directory = Path.GetDirectoryName(filename);
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
 
         private void ExportJournalItem(Outlook.JournalItem journalItem, string filename)
@@ -575,7 +592,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     body = body.Replace(imgSrc, attachmentFilePath);
                 }
             }
-            File.WriteAllText(filename, body);
+            File.WriteAllText(filename, body, Encoding.UTF8);
         }
     }
 }
