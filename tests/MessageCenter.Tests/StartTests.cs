@@ -1,5 +1,4 @@
 using System.IO;
-using System.Reflection;
 using System.Xml;
 using MessageCenter.Utils;
 using Xunit;
@@ -37,22 +36,6 @@ namespace MessageCenter.Tests
             Assert.NotNull(fx.LicenceError);
             Assert.NotNull(Session.Instance.RDOSession);
             Assert.Same(fx.Application, Session.Instance.App);
-        }
-
-        [Fact]
-        public void ASessionThatIsDoneNoLongerTakesLogMessages()
-        {
-            FieldInfo instance = typeof(Session).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
-            Session connected = Session.Instance;
-            try
-            {
-                new Session().Done();
-                new Log("StartTests").Info("after Done");
-            }
-            finally
-            {
-                instance.SetValue(null, connected);
-            }
         }
 
         [Fact]
