@@ -291,26 +291,26 @@ namespace MessageCenter
                         }
                         else if (value == ExportFormat.POWERPOINT)
                         {
-                            string[] templateNames = NativeMethods.GetTemplateNames();
-                            StringBuilder templateNameFromRegistry = new StringBuilder(1024);
+                            string[] printerNames = NativeMethods.GetInstalledPrinters();
+                            StringBuilder defaultPrinterName = new StringBuilder(1024);
                             int nSize = 1024;
-                            bool getRes = NativeMethods.GetTemplateFromReg(
-                            templateNameFromRegistry, ref nSize);
+                            bool getRes = NativeMethods.GetDefaultPrinter(
+                            defaultPrinterName, ref nSize);
 
-                            int selectedTemplate = 0;
-                            if (getRes && templateNames != null)
+                            int selectedPrinter = 0;
+                            if (getRes && printerNames != null)
                             {
-                                selectedTemplate = Math.Max(0, Array.IndexOf(templateNames, templateNameFromRegistry.ToString()));
+                                selectedPrinter = Math.Max(0, Array.IndexOf(printerNames, defaultPrinterName.ToString()));
                             }
 
                             FormatProperties.Clear();
-                            if (templateNames != null && templateNames.Length > 0)
+                            if (printerNames != null && printerNames.Length > 0)
                             {
                                 FormatProperties.Add(
                                 StringTable.StringAt147(),
                                 new Property(
-                                selectedTemplate,
-                                    templateNames, StringTable.StringAt620()));
+                                selectedPrinter,
+                                    printerNames, StringTable.StringAt620()));
                             }
                         }
                     }

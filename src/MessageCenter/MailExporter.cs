@@ -1388,7 +1388,7 @@ namespace MessageCenter
             bool wasCompleted = false;
             using (Log exportLog = new Log(StringTable.StringAt313()))
             {
-                string profileOnTaskbarNotifier = null;
+                string previousDefaultPrinter = null;
                 try
                 {
                     // The output folder is asked for only on the first run. Retries and re-runs
@@ -1537,14 +1537,14 @@ namespace MessageCenter
 
                         }
 
-                        string currentProcessedProfile;
-                        // Printing needs the printer profile set up through Redemption first. The
-                        // previous setting is saved in profileOnTaskbarNotifier and restored in
-                        // the finally block.
+                        string printerError;
+                        // Printing makes the profile's printer the default first. The previous
+                        // default is saved in previousDefaultPrinter and restored in the finally
+                        // block.
                         if ((runtimeProfile.ExportFormat == ExportFormat.PRINTER) 
-                                                && !NativeMethods.SetupRedemptionForExport(this.Profile, out profileOnTaskbarNotifier, out currentProcessedProfile))
+                                                && !NativeMethods.ValidatePrinter(this.Profile, out previousDefaultPrinter, out printerError))
                         {
-                            MessageBox.Show(MessageCenter.Classes.Windows.WindowWrapper.GetOutlookMainWindowHandle(), currentProcessedProfile, StringTable.StringAt178(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(MessageCenter.Classes.Windows.WindowWrapper.GetOutlookMainWindowHandle(), printerError, StringTable.StringAt178(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             throw new CancelExportException();
                         }
                         HandleErrorLogDelete(this.g_outputDirectory[0]);
@@ -1679,10 +1679,10 @@ namespace MessageCenter
                 }
                 finally
                 {
-                    if (profileOnTaskbarNotifier != null)
+                    if (previousDefaultPrinter != null)
                     {
                         string dummy;
-                        NativeMethods.SetupRedemptionForExport(profileOnTaskbarNotifier, out dummy);
+                        NativeMethods.TrySetDefaultPrinter(previousDefaultPrinter, out dummy);
                     }
 
                     // Messages queued by ExceptionAndProcessEverMessageProcessed while g_stop was

@@ -127,31 +127,5 @@ namespace App.Hashing
 			error = null;
 			return true;
 		}
-
-		/**
-			@brief - Set up the profile's printer for the export; the previous default comes back for restoring
-		*/
-		public static bool SetupRedemptionForExport(MessageCenter.ExportProfile profile, out string oldDeafultPrinterName, out string error)
-		{
-			return ValidatePrinter(profile, out oldDeafultPrinterName, out error);
-		}
-
-		/**
-			@brief - Restore the default printer saved by the set-up
-		*/
-		public static bool SetupRedemptionForExport(string printerName, out string error)
-		{
-			return TrySetDefaultPrinter(printerName, out error);
-		}
-
-		public static string[] GetTemplateNames()
-		{
-			return GetInstalledPrinters();
-		}
-
-		public static bool GetTemplateFromReg(StringBuilder template, ref Int32 size)
-		{
-			return GetDefaultPrinter(template, ref size);
-		}
 	}
 }
