@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Redemption;
 using MessageCenter.Utils;
-using MessageCenter.Classes.ExportPlugins;
 using log4net;
 using MessageCenter.EnterpriseVault;
 

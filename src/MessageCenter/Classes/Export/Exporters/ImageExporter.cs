@@ -1,5 +1,4 @@
 using MessageCenter.Classes.Export.ExportSettings;
-using MessageCenter.Classes.Export.ReplaceImgSrc;
 using MessageCenter.Utils;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using Encryptomatic.SmartFormats.Mergers;
 using MessageCenter.Classes.Export.ExportSettings;
-using MessageCenter.Classes.Export.ReplaceImgSrc;
 using MessageCenter.Classes.Mail;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Redemption;
