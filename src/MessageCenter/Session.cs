@@ -552,13 +552,3 @@ namespace MessageCenter
 		#endregion
 	}
 }
-
-namespace App.Hashing
-{
-	internal class PictureHost : AxHost
-	{
-		public PictureHost(string clsid) : base(clsid) { }
-
-		public static System.Drawing.Image ConvertPictureDisp(object picture) { return AxHost.GetPictureFromIPictureDisp(picture); }
-	}
-}
