@@ -18,11 +18,11 @@ namespace MessageCenter
 	{
 		/// <summary>
 		/// Lowercased extensions without the leading dot, filled by InitWithAttachmentList;
-		/// IfReturnTrue reads them, so it must not run before that call.
+		/// IsCheckedByDefault reads them, so it must not run before that call.
 		/// </summary>
 		private string[]		extsIgnore;
 		private string[]		extsSelect;
-		private bool			exportAllIfEmptySelected = false;
+		private bool			selectAllByDefault = false;
 		
 		/// <summary>
 		/// Call InitWithAttachmentList before showing the form; until then the list is empty and
@@ -67,10 +67,10 @@ namespace MessageCenter
 		/// found in the select list checks it. For example, with "all by default" on and an ignore
 		/// list of "exe", "a.EXE" starts unchecked and "b.pdf" starts checked.
 		/// </summary>
-		private bool IfReturnTrue(string ext)
+		private bool IsCheckedByDefault(string ext)
 		{
-			bool ret = this.exportAllIfEmptySelected;
-			List<string> exts = new List<string>(this.exportAllIfEmptySelected ? this.extsIgnore : this.extsSelect);
+			bool ret = this.selectAllByDefault;
+			List<string> exts = new List<string>(this.selectAllByDefault ? this.extsIgnore : this.extsSelect);
 			if (exts.Contains(ext.ToLower()))
 			{
 				ret = !ret;
@@ -78,7 +78,7 @@ namespace MessageCenter
 			return ret;
 		}
 		/// <summary>
-		/// Lowercases first so the comparison in IfReturnTrue is case-insensitive. For example,
+		/// Lowercases first so the comparison in IsCheckedByDefault is case-insensitive. For example,
 		/// "PDF, doc;+zip" gives pdf, doc and zip; an empty string gives an empty array. A null
 		/// string would throw.
 		/// </summary>
@@ -94,7 +94,7 @@ namespace MessageCenter
 		public void InitWithAttachmentList(List<RDOAttachment> attList, ExportProfile profile)
 		{
 			this.chklstAtt.Items.Clear();
-			this.exportAllIfEmptySelected = profile.ManuallySelectAttachmentsAllByDefault;
+			this.selectAllByDefault = profile.ManuallySelectAttachmentsAllByDefault;
 			this.extsIgnore = this.SplitString(profile.ManuallySelectAttachmentsNeverSelected);
 			this.extsSelect = this.SplitString(profile.ManuallySelectAttachmentsAlwaysSelected);
 
@@ -109,7 +109,7 @@ namespace MessageCenter
 				// Path.GetExtension returns the dot, so it is removed here to match the stored
 				// list entries; a name with no extension becomes an empty string.
 				ext = string.IsNullOrEmpty(ext) ? string.Empty : ext.Remove(0, 1);
-				bool ifCheck = this.IfReturnTrue(ext);
+				bool ifCheck = this.IsCheckedByDefault(ext);
 				item.CheckState = ifCheck ? CheckState.Checked : CheckState.Unchecked;
 				this.chklstAtt.Items.Add(item);
 			}
@@ -151,7 +151,7 @@ namespace MessageCenter
 			{
 			                        string ext = Path.GetExtension(item.Description);
 			                        ext = string.IsNullOrEmpty(ext) ? string.Empty : ext.Remove(0, 1);
-			                        bool ifCheck = this.IfReturnTrue(ext);
+			                        bool ifCheck = this.IsCheckedByDefault(ext);
 				item.CheckState = ifCheck ? CheckState.Checked : CheckState.Unchecked;
 			}
 		}
