@@ -47,14 +47,14 @@ namespace MessageCenter.Forms
 
                 // SingleOrDefault throws if the saved selection holds the same ID twice; only the
                 // folder path below removes duplicates.
-                var cntr = _selectedFolders.SingleOrDefault(q => q.EID == s.Id);
-                if (cntr != null)
+                var savedFolder = _selectedFolders.SingleOrDefault(q => q.EID == s.Id);
+                if (savedFolder != null)
                 {
                     stNode.StateImageIndex = 1;
                     stNode.Checked = true;
                     s.Checked = true;
-                    if (cntr.WithSubfolders)
-                        _addNextToDatatree(stNode);
+                    if (savedFolder.WithSubfolders)
+                        _copyCheckToChildren(stNode);
                 }
             }
         }
@@ -102,13 +102,13 @@ namespace MessageCenter.Forms
                 // for every folder added.
                 _selectedFolders = _selectedFolders.DistinctBy(q => q.EID).ToList();
 
-                var cntr = _selectedFolders.SingleOrDefault(q => q.EID == m.Id);
-                if (cntr != null)
+                var savedFolder = _selectedFolders.SingleOrDefault(q => q.EID == m.Id);
+                if (savedFolder != null)
                 {
                     node.Checked = true;
                     m.Checked = true;
-                    if (cntr.WithSubfolders)
-                        _addNextToDatatree(node);
+                    if (savedFolder.WithSubfolders)
+                        _copyCheckToChildren(node);
                 }
             }
         }
@@ -122,14 +122,14 @@ namespace MessageCenter.Forms
             if (e.Action == TreeViewAction.Unknown)
                 return;
             (e.Node.Tag as DirectorySelectionModel).Checked = e.Node.Checked;
-            _addNextToDatatree(e.Node);
+            _copyCheckToChildren(e.Node);
         }
 
         /// <summary>
         /// Copies a node's check state to all descendants and their models, depth first. An empty
         /// node ends the recursion.
         /// </summary>
-        private void _addNextToDatatree(TreeNode tn)
+        private void _copyCheckToChildren(TreeNode tn)
         {
             if (tn.Nodes == null)
                 return;
@@ -140,7 +140,7 @@ namespace MessageCenter.Forms
             {
                 n.Checked = tn.Checked;
                 (n.Tag as DirectorySelectionModel).Checked = tn.Checked;
-                _addNextToDatatree(n);
+                _copyCheckToChildren(n);
             }
         }
 
