@@ -136,14 +136,14 @@ namespace MessageCenter.GUI
         {
             // The chosen format is stored before the handler runs, so the handler can read it
             // through the static ExportFormat property.
-            findAndCallExportFormatClick(((ToolStripItem)sender).Text);
+            selectExportFormat(((ToolStripItem)sender).Text);
 
 
             ErrorDetails ed = (ErrorDetails)_bindingSource.Current;
             if (ed != null)
             {
                 // Only the current row is retried, and it leaves the grid only when the handler
-                // returns true. As in MarkAsSpamSurelyToolStripMenuItem_Click, _canRetry is off
+                // returns true. As in retryCurrentMail_Click, _canRetry is off
                 // so that the retry's final step does not close this dialog.
                 _canRetry = false;
                 if (ProcessAndRetryClick(new RDOMail[] { ed.Mail }))
@@ -161,11 +161,11 @@ namespace MessageCenter.GUI
         {
             get
             {
-                return _exportFormat; ;
+                return _exportFormat;
             }
         }
 
-        private static void findAndCallExportFormatClick(string text)
+        private static void selectExportFormat(string text)
         {
             // The text has to match one of the ExportFormat descriptions.
             var exportFormat = (ExportFormat)EnumHelper.ParseDescription(typeof(ExportFormat), text);
@@ -178,16 +178,16 @@ namespace MessageCenter.GUI
 
         private void button_ItemClick(object sender, ItemClickEventArgs e)
         {
-            findAndCallExportFormatClick(e.Item.Caption);
+            selectExportFormat(e.Item.Caption);
 
             // The handler and the row list are read before hide, because hide clears the events
-            // and nulls _self, and GetSelectedMails reads through _self.
+            // and nulls _self, and GetAllErrorMails reads through _self.
             var retryEvent = ProcessAndRetryClick;
             // This takes every row in the grid, not only the highlighted ones.
-            var gdf = this.GetSelectedMails();
+            var mails = this.GetAllErrorMails();
             hide();
 
-            retryEvent(gdf);
+            retryEvent(mails);
         }
 
         private static void hide()
@@ -409,19 +409,19 @@ namespace MessageCenter.GUI
                 {
                     // These are captured before hide for the same reason as in button_ItemClick.
                     var retryEvent = RetryClick;
-                    var gdf = this.GetSelectedMails();
+                    var mails = this.GetAllErrorMails();
                     hide();
 
-                    retryEvent(gdf);
+                    retryEvent(mails);
                 }
             }
         }
 
         /// <summary>
-        /// Получить выбранные
+        /// Gets the mail of every error row.
         /// </summary>
         /// <returns></returns>
-        private RDOMail[] GetSelectedMails()
+        private RDOMail[] GetAllErrorMails()
         {
             var mails = new List<RDOMail>();
 
@@ -462,7 +462,7 @@ namespace MessageCenter.GUI
         /// <summary>
         /// Повторная обработка текущего письма
         /// </summary>
-        private void MarkAsSpamSurelyToolStripMenuItem_Click(object sender, EventArgs e)
+        private void retryCurrentMail_Click(object sender, EventArgs e)
         {
             ErrorDetails ed = this.GetCurrentError();
             // _canRetry is off while one message is retried, so that the retry's own progress
@@ -868,7 +868,7 @@ namespace MessageCenter.GUI
             this.MarkAsSpamSurelyToolStripMenuItem1.Name = "MarkAsSpamSurelyToolStripMenuItem1";
             this.MarkAsSpamSurelyToolStripMenuItem1.Size = new System.Drawing.Size(186, 22);
             this.MarkAsSpamSurelyToolStripMenuItem1.Text = "Mark as spam for train";
-            this.MarkAsSpamSurelyToolStripMenuItem1.Click += new System.EventHandler(this.MarkAsSpamSurelyToolStripMenuItem_Click);
+            this.MarkAsSpamSurelyToolStripMenuItem1.Click += new System.EventHandler(this.retryCurrentMail_Click);
             //
             // exportToCsvToolStripMenuItem2
             //
