@@ -45,9 +45,9 @@ namespace MessageCenter
             if (m_selectedNsFields.Count == 0)
                 //парсим значение формата если он не подготовлен
                 if (Parser())
-                    Formatter(); //выбираем значения в соответствии с маской             
+                    SelectFields(); //выбираем значения в соответствии с маской             
 
-            string res_str = null;
+            string pendingLiteral = null;
             foreach (string field in m_selectedNsMask)
             {
                 string[] gen = Generate(field, mail);
@@ -55,22 +55,22 @@ namespace MessageCenter
                 // the pending text instead of starting a new entry.
                 if (gen[0] == null)
                 {
-                    res_str += ExportProfileHelper.RemoveFileNameIlegalChars(gen[1]);
+                    pendingLiteral += ExportProfileHelper.RemoveFileNameIlegalChars(gen[1]);
                     continue;
                 }
 
                 // Before the field value is added, any pending literal text is flushed so that the
                 // order of the output matches the expression.
-                if (!string.IsNullOrEmpty(res_str)) res.Add(res_str);
+                if (!string.IsNullOrEmpty(pendingLiteral)) res.Add(pendingLiteral);
 
                 res.Add(ExportProfileHelper.RemoveFileNameIlegalChars(gen[0]));
                 // The text after the matched mask becomes the new pending literal. It can be
                 // joined by later unmatched pieces.
-                res_str = ExportProfileHelper.RemoveFileNameIlegalChars(gen[1]);
+                pendingLiteral = ExportProfileHelper.RemoveFileNameIlegalChars(gen[1]);
             }
 
-            if (!string.IsNullOrEmpty(res_str))
-                res.Add(res_str);
+            if (!string.IsNullOrEmpty(pendingLiteral))
+                res.Add(pendingLiteral);
 
             return res.ToArray();
         }
@@ -160,7 +160,7 @@ namespace MessageCenter
         {
             // Parser always returns true, so the result depends only on whether every mask piece
             // starts with a known field mask.
-            return Parser() && Formatter();
+            return Parser() && SelectFields();
         }
 
         #endregion
@@ -174,7 +174,7 @@ namespace MessageCenter
          */
         private bool Parser()
         {
-            List<string> lExp = new List<string>();
+            List<string> pieces = new List<string>();
             if (!string.IsNullOrEmpty(m_Expression))
             {
                 int nCurrent = 0;
@@ -195,14 +195,14 @@ namespace MessageCenter
                     // A lone '%' at the very end becomes an empty piece. This stops the
                     // loop from spinning, because nNext always moves past nCurrent.
                     int nStart = m_Expression[nCurrent] == '%' ? nCurrent + 1 : nCurrent;
-                    lExp.Add(m_Expression.Substring(nStart, nNext - nStart));
+                    pieces.Add(m_Expression.Substring(nStart, nNext - nStart));
 
                     nCurrent = nNext;
                 }
                 while (nCurrent != m_Expression.Length);
             }
 
-            m_selectedNsMask = new List<string>(lExp.ToArray());
+            m_selectedNsMask = new List<string>(pieces.ToArray());
 
             return true;
         }
@@ -215,7 +215,7 @@ namespace MessageCenter
          * по мере выделения значимых составляющих
          * так же добавляем их в m_selectedNsFields
         */
-        private bool Formatter()
+        private bool SelectFields()
         {
             //Так как формат может быть динамический, создаем и заполняем список полей выбранных при 
             //последней проверке формата.
