@@ -48,23 +48,23 @@ namespace MessageCenter
 
 		protected override void DoLoad(XmlElement node)
 		{
-			XmlNodeList root = node.ChildNodes;
-			for (int index = 0; index < root.Count; index++)
+			XmlNodeList children = node.ChildNodes;
+			for (int index = 0; index < children.Count; index++)
 			{
 				// Only the grandchildren of the node are read; each child is treated as a wrapper
 				// element like the one DoSave writes.
-				foreach (XmlElement level3 in root.Item(index))
+				foreach (XmlElement level3 in children.Item(index))
 				{
 					string elementName = level3.Name;
 					if (elementName == Resources.StringTable.StringAt604())
 					{
 						// A known field name is resolved against the schema's full field list; a
 						// name that matches nothing adds nothing.
-						foreach (NSField fieldname in Fields)
+						foreach (NSField field in Fields)
 						{
-							if (fieldname.Name == level3.InnerText)
+							if (field.Name == level3.InnerText)
 							{
-								fields.Add(fieldname);
+								fields.Add(field);
 							}
 						}
 						// A combined date keyword expands into month, separator, day, separator,
