@@ -126,19 +126,19 @@ namespace MessageCenter
 			// added.
 			if (nSField is CustomNameField)
 			{
-				string path = null;
-				bool flag = false;
+				string text = null;
+				bool cancel = false;
 				if (this.NSCustomFieldAdding != null)
 				{
-					this.NSCustomFieldAdding(out path, out flag);
+					this.NSCustomFieldAdding(out text, out cancel);
 					// The handler sets this flag to cancel; the field is then neither added nor
 					// taken off the available list.
-					if (flag)
+					if (cancel)
 					{
 						return;
 					}
 					CustomNameField customNameField = new CustomNameField();
-					customNameField.Text = path;
+					customNameField.Text = text;
 					this.lstActiveFields.Items.Add(customNameField);
 				}
 			}
