@@ -16,18 +16,17 @@ namespace MessageCenter.GUI
 
         bool _Cancel;
 
-        public ProcessLoopEventArgs(int curr, int count)
+        public ProcessLoopEventArgs(int count, int current)
         {
-            // The arguments are swapped: curr is stored as Count and count as Current, so callers
-            // pass their values in that crossed order.
-            _Count = curr;
-            _Current = count;
+            // The total comes first and the position reached second.
+            _Count = count;
+            _Current = current;
         }
 
-        public ProcessLoopEventArgs( int curr, int count, string task_desc, string step_desc)
+        public ProcessLoopEventArgs( int count, int current, string task_desc, string step_desc)
         {
-            _Count = curr;
-            _Current = count;
+            _Count = count;
+            _Current = current;
 
             _TaskDesc = task_desc;
             _StepDesc = step_desc;
