@@ -4,8 +4,8 @@ namespace MessageCenter.Forms
 	using System.Windows.Forms;
 
 	/// <summary>
-	/// The part of the printer prompt that its designer half needs and the first commit lacks: the
-	/// list holds the installed printers, and OK returns the one chosen.
+	/// The part of the printer prompt that its designer half needs: the list holds the installed
+	/// printers, and OK returns the one chosen.
 	/// </summary>
 	public partial class PrinterPrompt
 	{
