@@ -218,7 +218,7 @@ namespace MessageCenter
 			this.btnRemoveField.TabIndex = 2;
 			this.btnRemoveField.Click += new EventHandler(this.btnRemoveFild_Click);
 			this.imageList.ImageStream = (ImageListStreamer)resources.GetObject(Resources.StringTable.StringAt236());
-			// The strip above is read under a hidden name and stays absent (DESIGN.md): four blank placeholders give SetKeyName its slots.
+			// The strip above is read under a hidden name and stays absent: four blank placeholders give SetKeyName its slots.
 			this.imageList.Images.AddStrip(new Bitmap(64, 16));
 			this.imageList.TransparentColor = Color.White;
 			this.imageList.Images.SetKeyName(0, Resources.StringTable.StringAt237());

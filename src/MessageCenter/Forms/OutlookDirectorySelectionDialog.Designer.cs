@@ -72,7 +72,7 @@ namespace MessageCenter.Forms
             // 
             imageList1.ImageStream =
                 ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.StringAt362())));
-            // The strip above is read under a hidden name and stays absent (DESIGN.md): nine blank placeholders give SetKeyName its slots.
+            // The strip above is read under a hidden name and stays absent: nine blank placeholders give SetKeyName its slots.
             imageList1.Images.AddStrip(new System.Drawing.Bitmap(144, 16));
             imageList1.TransparentColor = System.Drawing.Color.Transparent;
             imageList1.Images.SetKeyName(0, StringTable.StringAt363());
