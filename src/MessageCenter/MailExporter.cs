@@ -47,7 +47,7 @@ namespace MessageCenter
         private string g_archivePath;
         private string g_combinedFilePath;
         private bool g_overallclean;
-        private bool g_FirstIteration;
+        private bool g_extractedFromVault;
         private IAccumulator g_formatAccumulator;
         private string g_formatTempBodyPath;
         private List<AttachmentInfo> g_formatAttachmentList;
@@ -55,7 +55,7 @@ namespace MessageCenter
         private List<string> g_exportedFiles;
         private RDOMail g_mail;
         private bool g_stop=false;
-        private string[] messageIDs;
+        private string[] savedOutputDirectory;
         private string[] g_outputDirectory;
         private List<string> messageProcessedIdsStack = new List<string>();
         private object sender;
@@ -369,14 +369,14 @@ namespace MessageCenter
                     // The vault delete runs last, after every output has been produced.
                     lock (this)
                     {
-                        vaultArchiveHandler.ExtractArchivedMessage(ref this.g_mail, ref this.g_FirstIteration);
+                        vaultArchiveHandler.ExtractArchivedMessage(ref this.g_mail, ref this.g_extractedFromVault);
                         this.HandleFoldersIteration(includeMailHeader, removeLinks);
                         this.HandleFoldersPrepare();
                         this.HandleArchiveIteration();
                         archiveExporter.ExportArchive(g_folderPath, m_profile, g_firstTimeExported, ref g_archivePath, ref g_fileName, g_destFolderPath, g_archivedAttachmentList, g_mail, g_destFilePath);
                         sharePointExporter.ExportToSharePoint(m_profile, g_mail, g_fileName, g_folderPath, g_archivePath, g_archivedAttachmentList);
                         this.HandleFoldersFinalize();
-                        vaultArchiveHandler.DeleteMessage(this.g_mail, ref this.g_FirstIteration);
+                        vaultArchiveHandler.DeleteMessage(this.g_mail, ref this.g_extractedFromVault);
                     }
                     // The first-export flag is cleared only after the first message succeeds.
                     // Combined formats (PDFsingle, MBOX, OUTLOOK, DELIMITEDTEXT) pick their shared
@@ -1394,24 +1394,24 @@ namespace MessageCenter
                     // The output folder is asked for only on the first run. Retries and re-runs
                     // reuse the stored value, so the user is not prompted again. The printer and
                     // SharePoint targets get a temp folder instead.
-                    if (messageIDs == null)
+                    if (savedOutputDirectory == null)
                     {
                         if (runtimeProfile.ExportFormat != ExportFormat.PRINTER 
                                 && !runtimeProfile.DoExportToSharePoint
                             )
                         {
-                            messageIDs = exportPathHelper.GetOutputFolder(runtimeProfile);
+                            savedOutputDirectory = exportPathHelper.GetOutputFolder(runtimeProfile);
                         }
                         else
                         {
-                            messageIDs = new string[1];
-                            messageIDs[0] = Folders.GetTemp();
+                            savedOutputDirectory = new string[1];
+                            savedOutputDirectory[0] = Folders.GetTemp();
                         }
-                        this.g_outputDirectory = messageIDs;
+                        this.g_outputDirectory = savedOutputDirectory;
                     }
                     else
                     {
-                        this.g_outputDirectory = messageIDs;
+                        this.g_outputDirectory = savedOutputDirectory;
                     }
                     // Per-run state is reset here, so combined formats start a new output file on
                     // each run, retries included.
@@ -1714,16 +1714,16 @@ namespace MessageCenter
         /// "Process and retry" handler: it re-exports the failed messages in the format now
         /// selected in the progress dialog, using a copy of the profile.
         /// </summary>
-        private bool ExportMessages(RDOMail[] g_mailSource)
+        private bool ExportMessages(RDOMail[] mails)
         {
             ExportProfile runtimeProfile = (ExportProfile)this.m_profile.Clone();
             runtimeProfile.ExportFormat = MessageCenter.GUI.ProgressDialog.ExportFormat;
-            return this.ExportMessages(g_mailSource, runtimeProfile);
+            return this.ExportMessages(mails, runtimeProfile);
         }
 
-        private bool RetryExporting(RDOMail[] g_mailSource)
+        private bool RetryExporting(RDOMail[] mails)
         {
-            return this.ExportMessages(g_mailSource, this.m_profile);
+            return this.ExportMessages(mails, this.m_profile);
         }
 
         /// <summary>
@@ -1731,7 +1731,7 @@ namespace MessageCenter
         /// restored. The lock is held on the original profile object, not the one that is swapped
         /// in.
         /// </summary>
-        private bool ExportMessages(RDOMail[] g_mailSource, ExportProfile runtimeProfile)
+        private bool ExportMessages(RDOMail[] mails, ExportProfile runtimeProfile)
         {
             lock (m_profile)
             {
@@ -1740,7 +1740,7 @@ namespace MessageCenter
                 {
                     this.Profile = runtimeProfile;
                     List<string> mids = new List<string>();
-                    foreach (RDOMail mail in g_mailSource)
+                    foreach (RDOMail mail in mails)
                     {
                         mids.Add(mail.EntryID);
                     }
