@@ -1122,17 +1122,17 @@ namespace MessageCenter
 
                 if (Profile.ExportFormat == ExportFormat.PDFsingle && g_formatAccumulator != null)
                 {
-                    string currentOutputDir = Path.Combine(g_folderPath, g_fileName);
+                    string currentOutputFile = Path.Combine(g_folderPath, g_fileName);
                     ActionForExistedFiles uniqueActionForExistFiles = Profile.ActionForExistingFiles;
 
                     // The combined file name is resolved again here through the "existing file"
                     // action, using the last message's folder and file name.
-                    g_combinedFilePath = ExportProfileHelper.GetFileName(currentOutputDir, uniqueActionForExistFiles,
+                    g_combinedFilePath = ExportProfileHelper.GetFileName(currentOutputFile, uniqueActionForExistFiles,
                                                                                         Profile.CompressOutput.CompressMethod);
-                    string m_destFilePath = Path.Combine(g_destFolderPath, Path.GetFileName(g_combinedFilePath));
+                    string combinedPdfPath = Path.Combine(g_destFolderPath, Path.GetFileName(g_combinedFilePath));
                     if (g_formatAttachmentList.Count == 0)
                     {
-                        g_formatAccumulator.Save(m_destFilePath);
+                        g_formatAccumulator.Save(combinedPdfPath);
                     }
                     else
                     {
@@ -1140,23 +1140,23 @@ namespace MessageCenter
                         // and the attachments are embedded while it is copied to the destination.
                         // If embedding fails, the plain PDF is moved or copied so the output still
                         // exists without embedded files.
-                        string archiveAccHelper = Path.Combine(g_formatTempBodyPath, Path.GetRandomFileName() + StringTable.StringAt54());
-                        g_formatAccumulator.Save(archiveAccHelper);
+                        string accumulatedPdfPath = Path.Combine(g_formatTempBodyPath, Path.GetRandomFileName() + StringTable.StringAt54());
+                        g_formatAccumulator.Save(accumulatedPdfPath);
                         try
                         {
-                            var tconvDat = ConvData.CreateFromFile(archiveAccHelper);
-                            pdfExporter.EmbedAttachments(tconvDat, Path.GetFileName(g_combinedFilePath), g_formatAttachmentList).Save(m_destFilePath);
+                            var tconvDat = ConvData.CreateFromFile(accumulatedPdfPath);
+                            pdfExporter.EmbedAttachments(tconvDat, Path.GetFileName(g_combinedFilePath), g_formatAttachmentList).Save(combinedPdfPath);
                         }
                         catch (Exception ex)
                         {
                             fldrFinalLog.Warning(StringTable.StringAt299(), ex);
                             try
                             {
-                                File.Move(archiveAccHelper, m_destFilePath);
+                                File.Move(accumulatedPdfPath, combinedPdfPath);
                             }
                             catch
                             {
-                                File.Copy(archiveAccHelper, m_destFilePath, true);
+                                File.Copy(accumulatedPdfPath, combinedPdfPath, true);
                             }
                         }
                     }
@@ -1178,11 +1178,11 @@ namespace MessageCenter
                         ZipArchive targetArchive = ZipArchive.Assign(this.g_archivePath, false);
                         targetArchive.CompressionLevel = this.Profile.CompressOutput.Level;
                         targetArchive.Password = compressPassword;
-                        string m_tempDirToDel = Path.GetDirectoryName(m_destFilePath);
-                        targetArchive.AddFolder(m_tempDirToDel, true);
+                        string combinedPdfFolder = Path.GetDirectoryName(combinedPdfPath);
+                        targetArchive.AddFolder(combinedPdfFolder, true);
                         try
                         {
-                            Directory.Delete(m_tempDirToDel);
+                            Directory.Delete(combinedPdfFolder);
                         }
                         catch
                         { }
@@ -1426,7 +1426,7 @@ namespace MessageCenter
                     List<MailExporter.ExportItem> mailDetails = new List<MailExporter.ExportItem>();
                     var overLenPaths = new List<OverLenPath>();
                     {
-                        string profileFolder = StringTable.StringAt27();
+                        string exportFileName = StringTable.StringAt27();
                         string exportName = StringTable.StringAt27();
                         exportPathHelper.ResetState(runtimeProfile);
                         for (int loop = 0; loop < mids.Length; loop++)
@@ -1449,10 +1449,10 @@ namespace MessageCenter
                                 removeInnvalidFileChars += StringTable.StringAt316();
                                 removeInnvalidFileChars += StringTable.StringAt317();
                             }
-                            profileFolder = ExportProfileHelper.RemoveFileNameIlegalChars(exportName, null);
+                            exportFileName = ExportProfileHelper.RemoveFileNameIlegalChars(exportName, null);
 
                             
-                            profileFolder = string.Format(StringTable.StringAt26(), profileFolder, runtimeProfile.ExportExtension);
+                            exportFileName = string.Format(StringTable.StringAt26(), exportFileName, runtimeProfile.ExportExtension);
                             
                             string[] folderTree =
                                 this.folderTreeGenerator.GetGeneratedFolderTree(runtimeProfile, mail);
@@ -1484,8 +1484,8 @@ namespace MessageCenter
                                 folders[0] = Folders.GetTemp();
                             }
 
-                            string destFilePath = Path.Combine(folderCommonPath, profileFolder);
-                            OverLenPath pathEntry = new OverLenPath(profileFolder,
+                            string destFilePath = Path.Combine(folderCommonPath, exportFileName);
+                            OverLenPath pathEntry = new OverLenPath(exportFileName,
                                                                         folderTree,
                                                                         this.g_outputDirectory[0],
                                                                         destFilePath,
@@ -1681,8 +1681,8 @@ namespace MessageCenter
                 {
                     if (previousDefaultPrinter != null)
                     {
-                        string dummy;
-                        NativeMethods.TrySetDefaultPrinter(previousDefaultPrinter, out dummy);
+                        string restoreError;
+                        NativeMethods.TrySetDefaultPrinter(previousDefaultPrinter, out restoreError);
                     }
 
                     // Messages queued by ExceptionAndProcessEverMessageProcessed while g_stop was
@@ -1735,7 +1735,7 @@ namespace MessageCenter
         {
             lock (m_profile)
             {
-                ExportProfile tempProfile = m_profile;
+                ExportProfile originalProfile = m_profile;
                 try
                 {
                     this.Profile = runtimeProfile;
@@ -1748,7 +1748,7 @@ namespace MessageCenter
                 }
                 finally
                 {
-                    this.m_profile = tempProfile;
+                    this.m_profile = originalProfile;
                 }
             }
         }
