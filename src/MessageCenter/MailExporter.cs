@@ -266,14 +266,14 @@ namespace MessageCenter
             }
         }
 
-        private int ExceptionHandler()
+        private int GetPrivateMemoryMegabytes()
         {
-            int memuses = 0;
+            int memoryMegabytes = 0;
             using (Process proc = Process.GetCurrentProcess())
             {
-                memuses = (int)(proc.PrivateMemorySize64 / 1024 / 1024);
+                memoryMegabytes = (int)(proc.PrivateMemorySize64 / 1024 / 1024);
             }
-            return memuses;
+            return memoryMegabytes;
         }
 
         private void ExportSingleMail(string entryID,
@@ -892,7 +892,7 @@ namespace MessageCenter
         /// once per message. The branch for combined PDFs hands off to the accumulator helpers
         /// instead.
         /// </summary>
-        private void HandleArchiveIteration(ExportAttachmentsMode archivetMode, ExportFormat exportMode)
+        private void HandleArchiveIteration(ExportAttachmentsMode attachmentsMode, ExportFormat exportFormat)
         {
             using (Log handleArchLog = new Log(StringTable.StringAt290()))
             {
@@ -902,17 +902,17 @@ namespace MessageCenter
                 // attachments, or when the format stores attachments itself (for example MSG).
                 // g_archivedAttachmentList is cleared so the archive and SharePoint steps do not
                 // upload stale files.
-                if ((archivetMode == ExportAttachmentsMode.None) ||
+                if ((attachmentsMode == ExportAttachmentsMode.None) ||
 
                      (ExportProfileHelper.CountMailAttachments(g_mail) == 0) ||
-                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportMode))
+                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportFormat))
                 {
                     g_archivedAttachmentList = null;
                     pdfExporter.FinalizePDF(Path.Combine(g_destFolderPath, g_fileName), pdfBodyConvDat);
 
                     return;
                 }
-                else if (ExportAttachmentsMode.Subfolder == archivetMode)
+                else if (ExportAttachmentsMode.Subfolder == attachmentsMode)
                 {
                     try
                     {
@@ -932,7 +932,7 @@ namespace MessageCenter
                     }
 
                     addToEndList = attachmentExporter.ExportSelectedAttachments(createdFolder,
-                                                                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportMode) == false, Profile, g_mail,
+                                                                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportFormat) == false, Profile, g_mail,
                                                                     ref mailAttachmentsIncludedInReversePdf, g_fileName);
                     addToEndList = AttachmentInfo.MoveMsgAttachmentsToEnd(addToEndList);
                     // An attachment folder that ends up empty is removed, so no empty folders are
@@ -946,14 +946,14 @@ namespace MessageCenter
                     }
                     pdfExporter.FinalizePDF(Path.Combine(g_destFolderPath, g_fileName), pdfBodyConvDat);
                 }
-                else if (ExportAttachmentsMode.SubfolderPerMessage == archivetMode)
+                else if (ExportAttachmentsMode.SubfolderPerMessage == attachmentsMode)
                 {
                     // Per-message mode writes attachments straight into the message's own
                     // destination folder. The cleanup below can delete that folder only when it
                     // holds no files at all.
                     createdFolder = g_destFolderPath;
                     addToEndList = attachmentExporter.ExportSelectedAttachments(createdFolder,
-                                                                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportMode) == false, Profile, g_mail,
+                                                                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportFormat) == false, Profile, g_mail,
                                                                     ref mailAttachmentsIncludedInReversePdf, g_fileName); ;
                     addToEndList = AttachmentInfo.MoveMsgAttachmentsToEnd(addToEndList);
                     if (Directory.Exists(createdFolder)
@@ -964,13 +964,13 @@ namespace MessageCenter
                     }
                     pdfExporter.FinalizePDF(Path.Combine(g_destFolderPath, g_fileName), pdfBodyConvDat);
                 }
-                else if ((ExportAttachmentsMode.EmbedInPDF == archivetMode)
-                          || (ExportAttachmentsMode.IncludeAsPdfPages == archivetMode))
+                else if ((ExportAttachmentsMode.EmbedInPDF == attachmentsMode)
+                          || (ExportAttachmentsMode.IncludeAsPdfPages == attachmentsMode))
                 {
                     // A per-message PDF is built in place. Attachments go to a private temp
                     // folder, are embedded or added as pages into pdfBodyConvDat, and the result
                     // is saved over destPDF.
-                    if (exportMode != ExportFormat.PDFsingle)
+                    if (exportFormat != ExportFormat.PDFsingle)
                     {
                         string destPDF = Path.Combine(g_destFolderPath, g_fileName);
                         try
@@ -985,7 +985,7 @@ namespace MessageCenter
                         try
                         {
                             addToEndList = attachmentExporter.ExportSelectedAttachments(createdFolder,
-                                                                        ExportProfileHelper.CanStoreAttachmentsInFormat(exportMode) == false, Profile, g_mail,
+                                                                        ExportProfileHelper.CanStoreAttachmentsInFormat(exportFormat) == false, Profile, g_mail,
                                                                         ref mailAttachmentsIncludedInReversePdf, g_fileName);
 
                             // Ordering rule: ordinary attachments first, with .msg attachments
@@ -1007,7 +1007,7 @@ namespace MessageCenter
                             }
 
 
-                            if (ExportAttachmentsMode.EmbedInPDF == archivetMode)
+                            if (ExportAttachmentsMode.EmbedInPDF == attachmentsMode)
                             {
                                 pdfBodyConvDat = pdfExporter.EmbedAttachments(pdfBodyConvDat, destPDF, addToEndList);
 
@@ -1044,7 +1044,7 @@ namespace MessageCenter
                             }
                         }
                     }
-                    else if (archivetMode == ExportAttachmentsMode.IncludeAsPdfPages)
+                    else if (attachmentsMode == ExportAttachmentsMode.IncludeAsPdfPages)
                     {
                         HandleAttachmentsIterationNew();
                     }
@@ -1634,7 +1634,7 @@ namespace MessageCenter
                     MessageCenter.GUI.ProgressDialog.Terminate();
                     try
                     {
-                        this.ExceptionAndProcessEverMessageProcessed(StringTable.StringAt322(), ex);
+                        this.AskHowToContinue(StringTable.StringAt322(), ex);
                     }
                     catch (CancelExportMessageException)
                     {
@@ -1650,7 +1650,7 @@ namespace MessageCenter
                     MessageCenter.GUI.ProgressDialog.Terminate();
                     try
                     {
-                        this.ExceptionAndProcessEverMessageProcessed(StringTable.StringAt323(), iox);
+                        this.AskHowToContinue(StringTable.StringAt323(), iox);
                     }
                     catch (CancelExportMessageException)
                     {
@@ -1685,7 +1685,7 @@ namespace MessageCenter
                         NativeMethods.TrySetDefaultPrinter(previousDefaultPrinter, out restoreError);
                     }
 
-                    // Messages queued by ExceptionAndProcessEverMessageProcessed while g_stop was
+                    // Messages queued by AskHowToContinue while g_stop was
                     // set are exported again through a recursive run with the same profile.
                     if (this.messageProcessedIdsStack.Count > 0)
                     {
@@ -1755,15 +1755,15 @@ namespace MessageCenter
 
         private void ExceptionHandler(string exceptionCommonMessage, Exception ex)
         {
-            ExceptionAndProcessEverMessageProcessed(exceptionCommonMessage, ex);
+            AskHowToContinue(exceptionCommonMessage, ex);
         }
 
         private void ExceptionHandler(RDOMail processedMail, Exception ex)
         {
-            ExceptionAndProcessEverMessageProcessed(processedMail, ex);
+            AskHowToContinue(processedMail, ex);
         }
 
-        private void ExceptionAndProcessEverMessageProcessed(RDOMail processedMail, Exception ex)
+        private void AskHowToContinue(RDOMail processedMail, Exception ex)
         {
             StringBuilder message = new StringBuilder();
             message.Append(StringTable.StringAt326());
@@ -1786,7 +1786,7 @@ namespace MessageCenter
             message.Append(Environment.NewLine);
             message.Append(StringTable.StringAt334() + processedMail.Subject);
 
-            this.ExceptionAndProcessEverMessageProcessed(message.ToString(), ex);
+            this.AskHowToContinue(message.ToString(), ex);
             return;
         }
 
@@ -1795,7 +1795,7 @@ namespace MessageCenter
         /// for a re-run and skipped. "None" cancels the whole export. "Ignore" and "Ignore all" skip
         /// only this message. "Retry" returns normally, and the caller tries again.
         /// </summary>
-        private void ExceptionAndProcessEverMessageProcessed(string exceptionCommonMessage, Exception ex)
+        private void AskHowToContinue(string exceptionCommonMessage, Exception ex)
         {
             StringBuilder message = new StringBuilder();
             message.Append(exceptionCommonMessage);
