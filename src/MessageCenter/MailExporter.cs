@@ -291,7 +291,7 @@ namespace MessageCenter
                     // rewritten. A null result or a failed open leaves g_mail null, and the
                     // failure reaches the loop as a MapiException.
                     g_mail = null;
-                    g_mail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(entryID, Type.Missing, MAPI_BEST_ACCESS);
+                    g_mail = Session.Instance.RDOSession.GetMessageFromID(entryID, Type.Missing, MAPI_BEST_ACCESS);
                     if (g_mail == null) throw new CancelExportMessageException();
                     try
                     {
@@ -323,8 +323,7 @@ namespace MessageCenter
                             {
                                 try
                                 {
-                                    var decryptMessage = encryptedMessage.GetDecryptedMessage();
-                                    g_mail = decryptMessage;
+                                    g_mail = encryptedMessage.GetDecryptedMessage();
                                 }
                                 catch (Exception ex)
                                 {
@@ -670,11 +669,10 @@ namespace MessageCenter
                     HandleArchiveIteration(ExportAttachmentsMode.Subfolder, Profile.ExportFormat);
                     return;
                 }
-                string pdfAttachFolderName = g_formatTempBodyPath;
                 try
                 {
                     List<AttachmentInfo> newAttachmentsList =
-                        attachmentExporter.ExportSelectedAttachments(pdfAttachFolderName,
+                        attachmentExporter.ExportSelectedAttachments(g_formatTempBodyPath,
                                                       ExportProfileHelper.CanStoreAttachmentsInFormat(
                                                           Profile.ExportFormat) == false, Profile, g_mail,
                                                       ref mailAttachmentsIncludedInReversePdf, g_fileName);
@@ -1144,8 +1142,7 @@ namespace MessageCenter
                         g_formatAccumulator.Save(accumulatedPdfPath);
                         try
                         {
-                            var tconvDat = ConvData.CreateFromFile(accumulatedPdfPath);
-                            pdfExporter.EmbedAttachments(tconvDat, Path.GetFileName(g_combinedFilePath), g_formatAttachmentList).Save(combinedPdfPath);
+                            pdfExporter.EmbedAttachments(ConvData.CreateFromFile(accumulatedPdfPath), Path.GetFileName(g_combinedFilePath), g_formatAttachmentList).Save(combinedPdfPath);
                         }
                         catch (Exception ex)
                         {
@@ -1207,7 +1204,7 @@ namespace MessageCenter
                                     try
                                     {
 
-                                        removeMail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
+                                        removeMail = Session.Instance.RDOSession.GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
                                         DialogResult confirmRemove = XtraMessageBox.Show(StringTable.StringAt300() + removeMail.Subject + StringTable.StringAt301(), StringTable.StringAt302(),
                                                                                         MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
@@ -1247,7 +1244,7 @@ namespace MessageCenter
                                         RDOMail removeMail = null;
                                         try
                                         {
-                                            removeMail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
+                                            removeMail = Session.Instance.RDOSession.GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
                                             removeMail.Delete();
                                         }
                                         catch (Exception ex)
@@ -1273,7 +1270,7 @@ namespace MessageCenter
                                 RDOMail removeMail = null;
                                 try
                                 {
-                                    removeMail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
+                                    removeMail = Session.Instance.RDOSession.GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
                                     removeMail.Delete();
 
                                 }
@@ -1432,7 +1429,7 @@ namespace MessageCenter
                         for (int loop = 0; loop < mids.Length; loop++)
                         {
                             string mid = mids[loop];
-                            RDOMail mail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(mid, Type.Missing, MAPI_BEST_ACCESS);
+                            RDOMail mail = Session.Instance.RDOSession.GetMessageFromID(mid, Type.Missing, MAPI_BEST_ACCESS);
                             MailExporter.ExportItem detais = new MailExporter.ExportItem();
                             // PDFsingle names the export only from the first message, so every
                             // message maps to one combined file. Other formats get a name per
@@ -1507,10 +1504,10 @@ namespace MessageCenter
                             mailDetails.Add(detais);
                             overLenPaths.Add(pathEntry);
 
-                            // 259 is the longest full path Windows accepts before its terminating
+                            // MaxLength (259) is the longest full path Windows accepts before its terminating
                             // null (MAX_PATH 260). Any message above it triggers the shortening
                             // step for the whole batch.
-                            if ((destFilePath.Length) > 259)
+                            if ((destFilePath.Length) > OverLenPath.MaxLength)
                             {
                                 this.overLenPath = true;
                             }
@@ -1529,7 +1526,7 @@ namespace MessageCenter
                                 MessageCenter.GUI.ProgressDialog.Terminate();
                                 if (!this.g_stop)
                                 {
-                                    this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
+                                    this.messageProcessedIdsStack.Remove(this.g_mail?.EntryID);
                                 }
                                 return false;
                             }
@@ -1618,7 +1615,7 @@ namespace MessageCenter
                             {
                                 processText += StringTable.StringAt47() + errorsIndicator + StringTable.StringAt321();
                             }
-                            if (!Session.Instance.OnProcessLoop(loop + 1, mids.Length, processText, this.g_mail == null ? StringTable.StringAt27() : ((RDOMail)this.g_mail).Subject))
+                            if (!Session.Instance.OnProcessLoop(loop + 1, mids.Length, processText, this.g_mail == null ? StringTable.StringAt27() : this.g_mail.Subject))
                             {
                                 throw new CancelExportException();
                             }
@@ -1638,7 +1635,7 @@ namespace MessageCenter
                     }
                     catch (CancelExportMessageException)
                     {
-                        this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
+                        this.messageProcessedIdsStack.Remove(this.g_mail?.EntryID);
                     }
                     catch (CancelExportException)
                     {
@@ -1654,7 +1651,7 @@ namespace MessageCenter
                     }
                     catch (CancelExportMessageException)
                     {
-                        this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
+                        this.messageProcessedIdsStack.Remove(this.g_mail?.EntryID);
                     }
                     catch (CancelExportException)
                     {
@@ -1664,7 +1661,7 @@ namespace MessageCenter
                 catch (CancelExportMessageException)
                 {
                     MessageCenter.GUI.ProgressDialog.Terminate();
-                    this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
+                    this.messageProcessedIdsStack.Remove(this.g_mail?.EntryID);
                 }
                 catch (CancelExportException)
                 {
