@@ -32,9 +32,9 @@ namespace MessageCenter
 		/// Replaces each invalid file-name character with the given char. When no char is given, it
 		/// uses a table string instead.
 		/// </summary>
-		public static string RemoveFileNameIlegalChars(string subject, char? replacement = null)
+		public static string RemoveFileNameIlegalChars(string text, char? replacement = null)
 		{
-			StringBuilder sb = new StringBuilder(subject);
+			StringBuilder sb = new StringBuilder(text);
 			foreach (char c in Path.GetInvalidFileNameChars())
 			{
 				sb.Replace(c.ToString(), replacement==null?StringTable.StringAt27():replacement.Value.ToString());
@@ -43,9 +43,9 @@ namespace MessageCenter
 			return sb.ToString();
 		}
 
-		public static string RemovePathNameIlegalChars(string subject, char? replacement = null)
+		public static string RemovePathNameIlegalChars(string text, char? replacement = null)
 		{
-			StringBuilder sb = new StringBuilder(subject);
+			StringBuilder sb = new StringBuilder(text);
 			foreach (char c in Path.GetInvalidPathChars())
 			{
 				sb.Replace(c.ToString(), replacement==null?StringTable.StringAt27():replacement.Value.ToString());
@@ -278,11 +278,11 @@ namespace MessageCenter
 				{
 					rdoAttachment = rdoAttachments[i];
                     string tempFileName = null;
-                    string tempSrc = null;
+                    string contentId = null;
                     try
                     {
-						tempSrc = rdoAttachment.Fields[PR_ATTACH_CONTENT_ID] as string;
-                        if (!string.IsNullOrEmpty(tempSrc))
+						contentId = rdoAttachment.Fields[PR_ATTACH_CONTENT_ID] as string;
+                        if (!string.IsNullOrEmpty(contentId))
                         {
 							tempFileName = Path.Combine(sExtraDir, StringTable.StringAt62() + (savedAttachments.Count + 1) + Path.GetExtension(rdoAttachment.FileName));
 							string sFileDir = Path.GetDirectoryName(tempFileName);
@@ -309,7 +309,7 @@ namespace MessageCenter
                             {
 								using (Log log = new Log(StringTable.StringAt65()))
                                 {
-									log.Warning(StringTable.StringAt66() + tempSrc + StringTable.StringAt67() + tempFileName, ex);
+									log.Warning(StringTable.StringAt66() + contentId + StringTable.StringAt67() + tempFileName, ex);
                                 }
 								// Nothing was saved: the path is not recorded and the HTML keeps
 								// its link.
@@ -319,7 +319,7 @@ namespace MessageCenter
 
 							// Escaping keeps dots and similar characters in the content ID literal
 							// inside the pattern.
-							Regex regex = new Regex(StringTable.StringAt68() + Regex.Escape(tempSrc));
+							Regex regex = new Regex(StringTable.StringAt68() + Regex.Escape(contentId));
 							string sAttFileName = Path.Combine(sHtmlFilternameNoExt, Path.GetFileName(tempFileName));
 							string allchars = StringTable.StringAt27();
                             // Each character of the relative path is written as a numeric
@@ -336,7 +336,7 @@ namespace MessageCenter
                     {
 						using (Log log = new Log(StringTable.StringAt65()))
 						{
-							log.Warning(StringTable.StringAt66() + tempSrc + StringTable.StringAt67() + tempFileName, ex);
+							log.Warning(StringTable.StringAt66() + contentId + StringTable.StringAt67() + tempFileName, ex);
 						}
 					}
 					finally
@@ -444,13 +444,13 @@ namespace MessageCenter
 			Directory.CreateDirectory(sExtraDir);
 			for (int i = ExportProfileHelper.ReadAttachmentCount(attachments); i > 0; i--)
 			{
-				string tempSrc = null;
+				string contentId = null;
 				string tempFileName = null;
 				try
 				{
 					rdoAttachment = attachments[i];
-					tempSrc = rdoAttachment.Fields[PR_ATTACH_CONTENT_ID] as string;
-					if (!string.IsNullOrEmpty(tempSrc))
+					contentId = rdoAttachment.Fields[PR_ATTACH_CONTENT_ID] as string;
+					if (!string.IsNullOrEmpty(contentId))
 					{
 						tempFileName = Path.Combine(sExtraDir, StringTable.StringAt62() + (savedAttachments.Count + 1) + Path.GetExtension(rdoAttachment.FileName));
 						// AddSuffix leaves a free name unchanged, unlike the loop in the other
@@ -460,12 +460,12 @@ namespace MessageCenter
 
 						savedAttachments.Add(tempFileName);
 
-						Regex regex = new Regex(StringTable.StringAt68() + Regex.Escape(tempSrc));
-						string tempFilename = Path.Combine(sHtmlFilternameNoExt, Path.GetFileName(tempFileName));
+						Regex regex = new Regex(StringTable.StringAt68() + Regex.Escape(contentId));
+						string relativePath = Path.Combine(sHtmlFilternameNoExt, Path.GetFileName(tempFileName));
 						string allchars = StringTable.StringAt27();
-						for (int ii = 0; ii < tempFilename.Length; ii++)
+						for (int ii = 0; ii < relativePath.Length; ii++)
 						{
-							char ch = tempFilename[ii];
+							char ch = relativePath[ii];
 							allchars += (StringTable.StringAt69()) + Convert.ToInt32(ch) + ( StringTable.StringAt70());
 						}
 						fileContents = regex.Replace(fileContents, allchars);
@@ -475,7 +475,7 @@ namespace MessageCenter
 				{
 					using (Log log = new Log(StringTable.StringAt65()))
 					{
-						log.Warning(StringTable.StringAt66() + tempSrc + StringTable.StringAt67() + tempFileName, ex);
+						log.Warning(StringTable.StringAt66() + contentId + StringTable.StringAt67() + tempFileName, ex);
 					}
 				}
 				finally
