@@ -47,7 +47,7 @@ namespace MessageCenter
         private string g_archivePath;
         private string g_combinedFilePath;
         private bool g_overallclean;
-        private bool g_FirstIteration;
+        private bool g_extractedFromVault;
         private IAccumulator g_formatAccumulator;
         private string g_formatTempBodyPath;
         private List<AttachmentInfo> g_formatAttachmentList;
@@ -55,7 +55,7 @@ namespace MessageCenter
         private List<string> g_exportedFiles;
         private RDOMail g_mail;
         private bool g_stop=false;
-        private string[] messageIDs;
+        private string[] savedOutputDirectory;
         private string[] g_outputDirectory;
         private List<string> messageProcessedIdsStack = new List<string>();
         private object sender;
@@ -266,14 +266,14 @@ namespace MessageCenter
             }
         }
 
-        private int ExceptionHandler()
+        private int GetPrivateMemoryMegabytes()
         {
-            int memuses = 0;
+            int memoryMegabytes = 0;
             using (Process proc = Process.GetCurrentProcess())
             {
-                memuses = (int)(proc.PrivateMemorySize64 / 1024 / 1024);
+                memoryMegabytes = (int)(proc.PrivateMemorySize64 / 1024 / 1024);
             }
-            return memuses;
+            return memoryMegabytes;
         }
 
         private void ExportSingleMail(string entryID,
@@ -291,7 +291,7 @@ namespace MessageCenter
                     // rewritten. A null result or a failed open leaves g_mail null, and the
                     // failure reaches the loop as a MapiException.
                     g_mail = null;
-                    g_mail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(entryID, Type.Missing, MAPI_BEST_ACCESS);
+                    g_mail = Session.Instance.RDOSession.GetMessageFromID(entryID, Type.Missing, MAPI_BEST_ACCESS);
                     if (g_mail == null) throw new CancelExportMessageException();
                     try
                     {
@@ -323,8 +323,7 @@ namespace MessageCenter
                             {
                                 try
                                 {
-                                    var decryptMessage = encryptedMessage.GetDecryptedMessage();
-                                    g_mail = decryptMessage;
+                                    g_mail = encryptedMessage.GetDecryptedMessage();
                                 }
                                 catch (Exception ex)
                                 {
@@ -369,14 +368,14 @@ namespace MessageCenter
                     // The vault delete runs last, after every output has been produced.
                     lock (this)
                     {
-                        vaultArchiveHandler.ExtractArchivedMessage(ref this.g_mail, ref this.g_FirstIteration);
+                        vaultArchiveHandler.ExtractArchivedMessage(ref this.g_mail, ref this.g_extractedFromVault);
                         this.HandleFoldersIteration(includeMailHeader, removeLinks);
                         this.HandleFoldersPrepare();
                         this.HandleArchiveIteration();
                         archiveExporter.ExportArchive(g_folderPath, m_profile, g_firstTimeExported, ref g_archivePath, ref g_fileName, g_destFolderPath, g_archivedAttachmentList, g_mail, g_destFilePath);
                         sharePointExporter.ExportToSharePoint(m_profile, g_mail, g_fileName, g_folderPath, g_archivePath, g_archivedAttachmentList);
                         this.HandleFoldersFinalize();
-                        vaultArchiveHandler.DeleteMessage(this.g_mail, ref this.g_FirstIteration);
+                        vaultArchiveHandler.DeleteMessage(this.g_mail, ref this.g_extractedFromVault);
                     }
                     // The first-export flag is cleared only after the first message succeeds.
                     // Combined formats (PDFsingle, MBOX, OUTLOOK, DELIMITEDTEXT) pick their shared
@@ -670,11 +669,10 @@ namespace MessageCenter
                     HandleArchiveIteration(ExportAttachmentsMode.Subfolder, Profile.ExportFormat);
                     return;
                 }
-                string pdfAttachFolderName = g_formatTempBodyPath;
                 try
                 {
                     List<AttachmentInfo> newAttachmentsList =
-                        attachmentExporter.ExportSelectedAttachments(pdfAttachFolderName,
+                        attachmentExporter.ExportSelectedAttachments(g_formatTempBodyPath,
                                                       ExportProfileHelper.CanStoreAttachmentsInFormat(
                                                           Profile.ExportFormat) == false, Profile, g_mail,
                                                       ref mailAttachmentsIncludedInReversePdf, g_fileName);
@@ -892,7 +890,7 @@ namespace MessageCenter
         /// once per message. The branch for combined PDFs hands off to the accumulator helpers
         /// instead.
         /// </summary>
-        private void HandleArchiveIteration(ExportAttachmentsMode archivetMode, ExportFormat exportMode)
+        private void HandleArchiveIteration(ExportAttachmentsMode attachmentsMode, ExportFormat exportFormat)
         {
             using (Log handleArchLog = new Log(StringTable.StringAt290()))
             {
@@ -902,17 +900,17 @@ namespace MessageCenter
                 // attachments, or when the format stores attachments itself (for example MSG).
                 // g_archivedAttachmentList is cleared so the archive and SharePoint steps do not
                 // upload stale files.
-                if ((archivetMode == ExportAttachmentsMode.None) ||
+                if ((attachmentsMode == ExportAttachmentsMode.None) ||
 
                      (ExportProfileHelper.CountMailAttachments(g_mail) == 0) ||
-                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportMode))
+                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportFormat))
                 {
                     g_archivedAttachmentList = null;
                     pdfExporter.FinalizePDF(Path.Combine(g_destFolderPath, g_fileName), pdfBodyConvDat);
 
                     return;
                 }
-                else if (ExportAttachmentsMode.Subfolder == archivetMode)
+                else if (ExportAttachmentsMode.Subfolder == attachmentsMode)
                 {
                     try
                     {
@@ -932,7 +930,7 @@ namespace MessageCenter
                     }
 
                     addToEndList = attachmentExporter.ExportSelectedAttachments(createdFolder,
-                                                                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportMode) == false, Profile, g_mail,
+                                                                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportFormat) == false, Profile, g_mail,
                                                                     ref mailAttachmentsIncludedInReversePdf, g_fileName);
                     addToEndList = AttachmentInfo.MoveMsgAttachmentsToEnd(addToEndList);
                     // An attachment folder that ends up empty is removed, so no empty folders are
@@ -946,14 +944,14 @@ namespace MessageCenter
                     }
                     pdfExporter.FinalizePDF(Path.Combine(g_destFolderPath, g_fileName), pdfBodyConvDat);
                 }
-                else if (ExportAttachmentsMode.SubfolderPerMessage == archivetMode)
+                else if (ExportAttachmentsMode.SubfolderPerMessage == attachmentsMode)
                 {
                     // Per-message mode writes attachments straight into the message's own
                     // destination folder. The cleanup below can delete that folder only when it
                     // holds no files at all.
                     createdFolder = g_destFolderPath;
                     addToEndList = attachmentExporter.ExportSelectedAttachments(createdFolder,
-                                                                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportMode) == false, Profile, g_mail,
+                                                                    ExportProfileHelper.CanStoreAttachmentsInFormat(exportFormat) == false, Profile, g_mail,
                                                                     ref mailAttachmentsIncludedInReversePdf, g_fileName); ;
                     addToEndList = AttachmentInfo.MoveMsgAttachmentsToEnd(addToEndList);
                     if (Directory.Exists(createdFolder)
@@ -964,13 +962,13 @@ namespace MessageCenter
                     }
                     pdfExporter.FinalizePDF(Path.Combine(g_destFolderPath, g_fileName), pdfBodyConvDat);
                 }
-                else if ((ExportAttachmentsMode.EmbedInPDF == archivetMode)
-                          || (ExportAttachmentsMode.IncludeAsPdfPages == archivetMode))
+                else if ((ExportAttachmentsMode.EmbedInPDF == attachmentsMode)
+                          || (ExportAttachmentsMode.IncludeAsPdfPages == attachmentsMode))
                 {
                     // A per-message PDF is built in place. Attachments go to a private temp
                     // folder, are embedded or added as pages into pdfBodyConvDat, and the result
                     // is saved over destPDF.
-                    if (exportMode != ExportFormat.PDFsingle)
+                    if (exportFormat != ExportFormat.PDFsingle)
                     {
                         string destPDF = Path.Combine(g_destFolderPath, g_fileName);
                         try
@@ -985,7 +983,7 @@ namespace MessageCenter
                         try
                         {
                             addToEndList = attachmentExporter.ExportSelectedAttachments(createdFolder,
-                                                                        ExportProfileHelper.CanStoreAttachmentsInFormat(exportMode) == false, Profile, g_mail,
+                                                                        ExportProfileHelper.CanStoreAttachmentsInFormat(exportFormat) == false, Profile, g_mail,
                                                                         ref mailAttachmentsIncludedInReversePdf, g_fileName);
 
                             // Ordering rule: ordinary attachments first, with .msg attachments
@@ -1007,7 +1005,7 @@ namespace MessageCenter
                             }
 
 
-                            if (ExportAttachmentsMode.EmbedInPDF == archivetMode)
+                            if (ExportAttachmentsMode.EmbedInPDF == attachmentsMode)
                             {
                                 pdfBodyConvDat = pdfExporter.EmbedAttachments(pdfBodyConvDat, destPDF, addToEndList);
 
@@ -1044,7 +1042,7 @@ namespace MessageCenter
                             }
                         }
                     }
-                    else if (archivetMode == ExportAttachmentsMode.IncludeAsPdfPages)
+                    else if (attachmentsMode == ExportAttachmentsMode.IncludeAsPdfPages)
                     {
                         HandleAttachmentsIterationNew();
                     }
@@ -1122,17 +1120,17 @@ namespace MessageCenter
 
                 if (Profile.ExportFormat == ExportFormat.PDFsingle && g_formatAccumulator != null)
                 {
-                    string currentOutputDir = Path.Combine(g_folderPath, g_fileName);
+                    string currentOutputFile = Path.Combine(g_folderPath, g_fileName);
                     ActionForExistedFiles uniqueActionForExistFiles = Profile.ActionForExistingFiles;
 
                     // The combined file name is resolved again here through the "existing file"
                     // action, using the last message's folder and file name.
-                    g_combinedFilePath = ExportProfileHelper.GetFileName(currentOutputDir, uniqueActionForExistFiles,
+                    g_combinedFilePath = ExportProfileHelper.GetFileName(currentOutputFile, uniqueActionForExistFiles,
                                                                                         Profile.CompressOutput.CompressMethod);
-                    string m_destFilePath = Path.Combine(g_destFolderPath, Path.GetFileName(g_combinedFilePath));
+                    string combinedPdfPath = Path.Combine(g_destFolderPath, Path.GetFileName(g_combinedFilePath));
                     if (g_formatAttachmentList.Count == 0)
                     {
-                        g_formatAccumulator.Save(m_destFilePath);
+                        g_formatAccumulator.Save(combinedPdfPath);
                     }
                     else
                     {
@@ -1140,23 +1138,22 @@ namespace MessageCenter
                         // and the attachments are embedded while it is copied to the destination.
                         // If embedding fails, the plain PDF is moved or copied so the output still
                         // exists without embedded files.
-                        string archiveAccHelper = Path.Combine(g_formatTempBodyPath, Path.GetRandomFileName() + StringTable.StringAt54());
-                        g_formatAccumulator.Save(archiveAccHelper);
+                        string accumulatedPdfPath = Path.Combine(g_formatTempBodyPath, Path.GetRandomFileName() + StringTable.StringAt54());
+                        g_formatAccumulator.Save(accumulatedPdfPath);
                         try
                         {
-                            var tconvDat = ConvData.CreateFromFile(archiveAccHelper);
-                            pdfExporter.EmbedAttachments(tconvDat, Path.GetFileName(g_combinedFilePath), g_formatAttachmentList).Save(m_destFilePath);
+                            pdfExporter.EmbedAttachments(ConvData.CreateFromFile(accumulatedPdfPath), Path.GetFileName(g_combinedFilePath), g_formatAttachmentList).Save(combinedPdfPath);
                         }
                         catch (Exception ex)
                         {
                             fldrFinalLog.Warning(StringTable.StringAt299(), ex);
                             try
                             {
-                                File.Move(archiveAccHelper, m_destFilePath);
+                                File.Move(accumulatedPdfPath, combinedPdfPath);
                             }
                             catch
                             {
-                                File.Copy(archiveAccHelper, m_destFilePath, true);
+                                File.Copy(accumulatedPdfPath, combinedPdfPath, true);
                             }
                         }
                     }
@@ -1178,11 +1175,11 @@ namespace MessageCenter
                         ZipArchive targetArchive = ZipArchive.Assign(this.g_archivePath, false);
                         targetArchive.CompressionLevel = this.Profile.CompressOutput.Level;
                         targetArchive.Password = compressPassword;
-                        string m_tempDirToDel = Path.GetDirectoryName(m_destFilePath);
-                        targetArchive.AddFolder(m_tempDirToDel, true);
+                        string combinedPdfFolder = Path.GetDirectoryName(combinedPdfPath);
+                        targetArchive.AddFolder(combinedPdfFolder, true);
                         try
                         {
-                            Directory.Delete(m_tempDirToDel);
+                            Directory.Delete(combinedPdfFolder);
                         }
                         catch
                         { }
@@ -1207,7 +1204,7 @@ namespace MessageCenter
                                     try
                                     {
 
-                                        removeMail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
+                                        removeMail = Session.Instance.RDOSession.GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
                                         DialogResult confirmRemove = XtraMessageBox.Show(StringTable.StringAt300() + removeMail.Subject + StringTable.StringAt301(), StringTable.StringAt302(),
                                                                                         MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
@@ -1247,7 +1244,7 @@ namespace MessageCenter
                                         RDOMail removeMail = null;
                                         try
                                         {
-                                            removeMail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
+                                            removeMail = Session.Instance.RDOSession.GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
                                             removeMail.Delete();
                                         }
                                         catch (Exception ex)
@@ -1273,7 +1270,7 @@ namespace MessageCenter
                                 RDOMail removeMail = null;
                                 try
                                 {
-                                    removeMail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
+                                    removeMail = Session.Instance.RDOSession.GetMessageFromID(mids[loop], null, MAPI_BEST_ACCESS);
                                     removeMail.Delete();
 
                                 }
@@ -1394,24 +1391,24 @@ namespace MessageCenter
                     // The output folder is asked for only on the first run. Retries and re-runs
                     // reuse the stored value, so the user is not prompted again. The printer and
                     // SharePoint targets get a temp folder instead.
-                    if (messageIDs == null)
+                    if (savedOutputDirectory == null)
                     {
                         if (runtimeProfile.ExportFormat != ExportFormat.PRINTER 
                                 && !runtimeProfile.DoExportToSharePoint
                             )
                         {
-                            messageIDs = exportPathHelper.GetOutputFolder(runtimeProfile);
+                            savedOutputDirectory = exportPathHelper.GetOutputFolder(runtimeProfile);
                         }
                         else
                         {
-                            messageIDs = new string[1];
-                            messageIDs[0] = Folders.GetTemp();
+                            savedOutputDirectory = new string[1];
+                            savedOutputDirectory[0] = Folders.GetTemp();
                         }
-                        this.g_outputDirectory = messageIDs;
+                        this.g_outputDirectory = savedOutputDirectory;
                     }
                     else
                     {
-                        this.g_outputDirectory = messageIDs;
+                        this.g_outputDirectory = savedOutputDirectory;
                     }
                     // Per-run state is reset here, so combined formats start a new output file on
                     // each run, retries included.
@@ -1426,13 +1423,13 @@ namespace MessageCenter
                     List<MailExporter.ExportItem> mailDetails = new List<MailExporter.ExportItem>();
                     var overLenPaths = new List<OverLenPath>();
                     {
-                        string profileFolder = StringTable.StringAt27();
+                        string exportFileName = StringTable.StringAt27();
                         string exportName = StringTable.StringAt27();
                         exportPathHelper.ResetState(runtimeProfile);
                         for (int loop = 0; loop < mids.Length; loop++)
                         {
                             string mid = mids[loop];
-                            RDOMail mail = ((IRDOSession)Session.Instance.RDOSession).GetMessageFromID(mid, Type.Missing, MAPI_BEST_ACCESS);
+                            RDOMail mail = Session.Instance.RDOSession.GetMessageFromID(mid, Type.Missing, MAPI_BEST_ACCESS);
                             MailExporter.ExportItem detais = new MailExporter.ExportItem();
                             // PDFsingle names the export only from the first message, so every
                             // message maps to one combined file. Other formats get a name per
@@ -1449,10 +1446,10 @@ namespace MessageCenter
                                 removeInnvalidFileChars += StringTable.StringAt316();
                                 removeInnvalidFileChars += StringTable.StringAt317();
                             }
-                            profileFolder = ExportProfileHelper.RemoveFileNameIlegalChars(exportName, null);
+                            exportFileName = ExportProfileHelper.RemoveFileNameIlegalChars(exportName, null);
 
                             
-                            profileFolder = string.Format(StringTable.StringAt26(), profileFolder, runtimeProfile.ExportExtension);
+                            exportFileName = string.Format(StringTable.StringAt26(), exportFileName, runtimeProfile.ExportExtension);
                             
                             string[] folderTree =
                                 this.folderTreeGenerator.GetGeneratedFolderTree(runtimeProfile, mail);
@@ -1484,8 +1481,8 @@ namespace MessageCenter
                                 folders[0] = Folders.GetTemp();
                             }
 
-                            string destFilePath = Path.Combine(folderCommonPath, profileFolder);
-                            OverLenPath pathEntry = new OverLenPath(profileFolder,
+                            string destFilePath = Path.Combine(folderCommonPath, exportFileName);
+                            OverLenPath pathEntry = new OverLenPath(exportFileName,
                                                                         folderTree,
                                                                         this.g_outputDirectory[0],
                                                                         destFilePath,
@@ -1507,10 +1504,10 @@ namespace MessageCenter
                             mailDetails.Add(detais);
                             overLenPaths.Add(pathEntry);
 
-                            // 259 is the longest full path Windows accepts before its terminating
+                            // MaxLength (259) is the longest full path Windows accepts before its terminating
                             // null (MAX_PATH 260). Any message above it triggers the shortening
                             // step for the whole batch.
-                            if ((destFilePath.Length) > 259)
+                            if ((destFilePath.Length) > OverLenPath.MaxLength)
                             {
                                 this.overLenPath = true;
                             }
@@ -1529,7 +1526,7 @@ namespace MessageCenter
                                 MessageCenter.GUI.ProgressDialog.Terminate();
                                 if (!this.g_stop)
                                 {
-                                    this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
+                                    this.messageProcessedIdsStack.Remove(this.g_mail?.EntryID);
                                 }
                                 return false;
                             }
@@ -1618,7 +1615,7 @@ namespace MessageCenter
                             {
                                 processText += StringTable.StringAt47() + errorsIndicator + StringTable.StringAt321();
                             }
-                            if (!Session.Instance.OnProcessLoop(loop + 1, mids.Length, processText, this.g_mail == null ? StringTable.StringAt27() : ((RDOMail)this.g_mail).Subject))
+                            if (!Session.Instance.OnProcessLoop(loop + 1, mids.Length, processText, this.g_mail == null ? StringTable.StringAt27() : this.g_mail.Subject))
                             {
                                 throw new CancelExportException();
                             }
@@ -1634,11 +1631,11 @@ namespace MessageCenter
                     MessageCenter.GUI.ProgressDialog.Terminate();
                     try
                     {
-                        this.ExceptionAndProcessEverMessageProcessed(StringTable.StringAt322(), ex);
+                        this.AskHowToContinue(StringTable.StringAt322(), ex);
                     }
                     catch (CancelExportMessageException)
                     {
-                        this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
+                        this.messageProcessedIdsStack.Remove(this.g_mail?.EntryID);
                     }
                     catch (CancelExportException)
                     {
@@ -1650,11 +1647,11 @@ namespace MessageCenter
                     MessageCenter.GUI.ProgressDialog.Terminate();
                     try
                     {
-                        this.ExceptionAndProcessEverMessageProcessed(StringTable.StringAt323(), iox);
+                        this.AskHowToContinue(StringTable.StringAt323(), iox);
                     }
                     catch (CancelExportMessageException)
                     {
-                        this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
+                        this.messageProcessedIdsStack.Remove(this.g_mail?.EntryID);
                     }
                     catch (CancelExportException)
                     {
@@ -1664,7 +1661,7 @@ namespace MessageCenter
                 catch (CancelExportMessageException)
                 {
                     MessageCenter.GUI.ProgressDialog.Terminate();
-                    this.messageProcessedIdsStack.Remove(((RDOMail)this.g_mail)?.EntryID);
+                    this.messageProcessedIdsStack.Remove(this.g_mail?.EntryID);
                 }
                 catch (CancelExportException)
                 {
@@ -1681,11 +1678,11 @@ namespace MessageCenter
                 {
                     if (previousDefaultPrinter != null)
                     {
-                        string dummy;
-                        NativeMethods.TrySetDefaultPrinter(previousDefaultPrinter, out dummy);
+                        string restoreError;
+                        NativeMethods.TrySetDefaultPrinter(previousDefaultPrinter, out restoreError);
                     }
 
-                    // Messages queued by ExceptionAndProcessEverMessageProcessed while g_stop was
+                    // Messages queued by AskHowToContinue while g_stop was
                     // set are exported again through a recursive run with the same profile.
                     if (this.messageProcessedIdsStack.Count > 0)
                     {
@@ -1714,16 +1711,16 @@ namespace MessageCenter
         /// "Process and retry" handler: it re-exports the failed messages in the format now
         /// selected in the progress dialog, using a copy of the profile.
         /// </summary>
-        private bool ExportMessages(RDOMail[] g_mailSource)
+        private bool ExportMessages(RDOMail[] mails)
         {
             ExportProfile runtimeProfile = (ExportProfile)this.m_profile.Clone();
             runtimeProfile.ExportFormat = MessageCenter.GUI.ProgressDialog.ExportFormat;
-            return this.ExportMessages(g_mailSource, runtimeProfile);
+            return this.ExportMessages(mails, runtimeProfile);
         }
 
-        private bool RetryExporting(RDOMail[] g_mailSource)
+        private bool RetryExporting(RDOMail[] mails)
         {
-            return this.ExportMessages(g_mailSource, this.m_profile);
+            return this.ExportMessages(mails, this.m_profile);
         }
 
         /// <summary>
@@ -1731,16 +1728,16 @@ namespace MessageCenter
         /// restored. The lock is held on the original profile object, not the one that is swapped
         /// in.
         /// </summary>
-        private bool ExportMessages(RDOMail[] g_mailSource, ExportProfile runtimeProfile)
+        private bool ExportMessages(RDOMail[] mails, ExportProfile runtimeProfile)
         {
             lock (m_profile)
             {
-                ExportProfile tempProfile = m_profile;
+                ExportProfile originalProfile = m_profile;
                 try
                 {
                     this.Profile = runtimeProfile;
                     List<string> mids = new List<string>();
-                    foreach (RDOMail mail in g_mailSource)
+                    foreach (RDOMail mail in mails)
                     {
                         mids.Add(mail.EntryID);
                     }
@@ -1748,22 +1745,22 @@ namespace MessageCenter
                 }
                 finally
                 {
-                    this.m_profile = tempProfile;
+                    this.m_profile = originalProfile;
                 }
             }
         }
 
         private void ExceptionHandler(string exceptionCommonMessage, Exception ex)
         {
-            ExceptionAndProcessEverMessageProcessed(exceptionCommonMessage, ex);
+            AskHowToContinue(exceptionCommonMessage, ex);
         }
 
         private void ExceptionHandler(RDOMail processedMail, Exception ex)
         {
-            ExceptionAndProcessEverMessageProcessed(processedMail, ex);
+            AskHowToContinue(processedMail, ex);
         }
 
-        private void ExceptionAndProcessEverMessageProcessed(RDOMail processedMail, Exception ex)
+        private void AskHowToContinue(RDOMail processedMail, Exception ex)
         {
             StringBuilder message = new StringBuilder();
             message.Append(StringTable.StringAt326());
@@ -1786,7 +1783,7 @@ namespace MessageCenter
             message.Append(Environment.NewLine);
             message.Append(StringTable.StringAt334() + processedMail.Subject);
 
-            this.ExceptionAndProcessEverMessageProcessed(message.ToString(), ex);
+            this.AskHowToContinue(message.ToString(), ex);
             return;
         }
 
@@ -1795,7 +1792,7 @@ namespace MessageCenter
         /// for a re-run and skipped. "None" cancels the whole export. "Ignore" and "Ignore all" skip
         /// only this message. "Retry" returns normally, and the caller tries again.
         /// </summary>
-        private void ExceptionAndProcessEverMessageProcessed(string exceptionCommonMessage, Exception ex)
+        private void AskHowToContinue(string exceptionCommonMessage, Exception ex)
         {
             StringBuilder message = new StringBuilder();
             message.Append(exceptionCommonMessage);
