@@ -26,22 +26,22 @@ namespace MessageCenter
 			{
 				userProperties = mailItem.UserProperties;
 				userProperty = userProperties.Find(propName);
-				return userProperty == null ? null : ((object)userProperty.Value).ToString();
+				return userProperty == null ? null : userProperty.Value.ToString();
 			}
 			catch (System.Exception ex)
 			{
-				log.Error((object)ex.Message, ex);
+				log.Error(ex.Message, ex);
 				return null;
 			}
 			finally
 			{
 				if (userProperty != null)
 				{
-					MessageCenter.Utils.ComObject.Release((object)userProperty);
+					MessageCenter.Utils.ComObject.Release(userProperty);
 				}
 				if (userProperties != null)
 				{
-					MessageCenter.Utils.ComObject.Release((object)userProperties);
+					MessageCenter.Utils.ComObject.Release(userProperties);
 				}
 			}
 		}
@@ -55,22 +55,22 @@ namespace MessageCenter
 			{
 				userProperties = mailItem.UserProperties;
 				userProperty = userProperties.Find(propName);
-				return userProperty == null ? null : ((object)userProperty.Value).ToString();
+				return userProperty == null ? null : userProperty.Value.ToString();
 			}
 			catch (System.Exception ex)
 			{
-				log.Error((object)ex.Message, ex);
+				log.Error(ex.Message, ex);
 				return null;
 			}
 			finally
 			{
 				if (userProperty != null)
 				{
-					MessageCenter.Utils.ComObject.Release((object)userProperty);
+					MessageCenter.Utils.ComObject.Release(userProperty);
 				}
 				if (userProperties != null)
 				{
-					MessageCenter.Utils.ComObject.Release((object)userProperties);
+					MessageCenter.Utils.ComObject.Release(userProperties);
 				}
 			}
 		}
@@ -84,26 +84,26 @@ namespace MessageCenter
 				userProperties = mi.UserProperties;
 				userProperty = userProperties.Find(propertyName);
 				if (userProperty != null)
-					userProperty.Value = (object)value;
+					userProperty.Value = value;
 				else
 				{
-					userProperty = userProperties.Add(propertyName, OlUserPropertyType.olText, (object)false, Type.Missing);
-					userProperty.Value = (object)value;
+					userProperty = userProperties.Add(propertyName, OlUserPropertyType.olText, false, Type.Missing);
+					userProperty.Value = value;
 				}
 			}
 			catch (System.Exception ex)
 			{
-				log.Error((object)ex.Message, ex);
+				log.Error(ex.Message, ex);
 			}
 			finally
 			{
 				if (userProperty != null)
 				{
-					MessageCenter.Utils.ComObject.Release((object)userProperty);
+					MessageCenter.Utils.ComObject.Release(userProperty);
 				}
 				if (userProperties != null)
 				{
-					MessageCenter.Utils.ComObject.Release((object)userProperties);
+					MessageCenter.Utils.ComObject.Release(userProperties);
 				}
 			}
 		}
@@ -121,17 +121,17 @@ namespace MessageCenter
 			}
 			catch (System.Exception ex)
 			{
-				log.Error((object)ex.Message, ex);
+				log.Error(ex.Message, ex);
 			}
 			finally
 			{
 				if (userProperty != null)
 				{
-					MessageCenter.Utils.ComObject.Release((object)userProperty);
+					MessageCenter.Utils.ComObject.Release(userProperty);
 				}
 				if (userProperties != null)
 				{
-					MessageCenter.Utils.ComObject.Release((object)userProperties);
+					MessageCenter.Utils.ComObject.Release(userProperties);
 				}
 			}
 		}
@@ -145,26 +145,26 @@ namespace MessageCenter
 				userProperties = mi.UserProperties;
 				userProperty = userProperties.Find(propertyName);
 				if (userProperty != null)
-					userProperty.Value = (object)value;
+					userProperty.Value = value;
 				else
 				{
-					userProperty = userProperties.Add(propertyName, rdoUserPropertyType.olText, (object)false, Type.Missing);
-					userProperty.Value = (object)value;
+					userProperty = userProperties.Add(propertyName, rdoUserPropertyType.olText, false, Type.Missing);
+					userProperty.Value = value;
 				}
 			}
 			catch (System.Exception ex)
 			{
-				log.Error((object)ex.Message, ex);
+				log.Error(ex.Message, ex);
 			}
 			finally
 			{
 				if (userProperty != null)
 				{
-					MessageCenter.Utils.ComObject.Release((object)userProperty);
+					MessageCenter.Utils.ComObject.Release(userProperty);
 				}
 				if (userProperties != null)
 				{
-					MessageCenter.Utils.ComObject.Release((object)userProperties);
+					MessageCenter.Utils.ComObject.Release(userProperties);
 				}
 			}
 		}
