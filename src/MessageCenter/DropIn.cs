@@ -225,7 +225,7 @@ namespace MessageCenter
 
 		public string[] OLFolders()
 		{
-			RDOFolder DefaultCustomFolder = this.RDOSession.GetDefaultFolder(rdoDefaultFolders.olFolderInbox);
+			RDOFolder inbox = this.RDOSession.GetDefaultFolder(rdoDefaultFolders.olFolderInbox);
 			List<string> folders = new List<string>();
 
 			return folders.ToArray();
@@ -367,11 +367,11 @@ namespace MessageCenter
 			// left Pass set.
 			if (pass)
 			{
-				bool isRemember;
+				bool sendReport;
 
-				CrashLogDialog.Show(this.LogReport.ToString(), this.IsCreateNewMAPISession, out isRemember);
+				CrashLogDialog.Show(this.LogReport.ToString(), this.IsCreateNewMAPISession, out sendReport);
 
-				if (isRemember)
+				if (sendReport)
 				{
 					string attach = MessageExport.Logger.GetCurrentLogFilePath();
 
