@@ -159,10 +159,9 @@ namespace MessageCenter
 
 		private String FormatString(string instring)
 		{
-			StringBuilder temp = new StringBuilder();
+			StringBuilder escaped = new StringBuilder();
 
-			String checkString = instring;
-			foreach (char c in checkString)
+			foreach (char c in instring)
 			{
 				switch (c)
 				{
@@ -176,17 +175,17 @@ namespace MessageCenter
 					case ']':
 					case '|':
 						{
-							temp.Append(Resources.StringTable.StringAt28());
+							escaped.Append(Resources.StringTable.StringAt28());
 							break;
 						}
 				}
 
 				// A listed character gets the escape prefix and is then still appended itself;
 				// every other character is copied unchanged.
-				temp.Append(c);
+				escaped.Append(c);
 			}
 
-			return temp.ToString();
+			return escaped.ToString();
 		}
 		#endregion
 
