@@ -140,16 +140,16 @@ namespace MessageCenter
         private string AddItem(string target, string item)
         {
             string result = target;
-            List<string> arrst = new List<string>();
+            List<string> items = new List<string>();
             // An empty or null target gives an empty list, so the result is just the item itself.
             if (target != null && target.Length > 0)
-                arrst.AddRange(target.Split(','));
+                items.AddRange(target.Split(','));
 
             // Если нет категории, то добавим.
-            if (arrst.IndexOf(item) < 0)
+            if (items.IndexOf(item) < 0)
             {
-                arrst.Add(item);
-                result = string.Join(StringTable.StringAt160(), arrst);
+                items.Add(item);
+                result = string.Join(StringTable.StringAt160(), items);
             }
             return result;
         }
@@ -157,15 +157,15 @@ namespace MessageCenter
         private string RemoveItem(string target, string item)
         {
             string result = target;
-            List<string> arrst = new List<string>();
+            List<string> items = new List<string>();
             if (target != null && target.Length > 0)
-                arrst.AddRange(target.Split(','));
+                items.AddRange(target.Split(','));
 
             // Если категория есть, то удалим.
-            if (arrst.IndexOf(item) >= 0)
+            if (items.IndexOf(item) >= 0)
             {
-                arrst.Remove(item);
-                result = string.Join(StringTable.StringAt160(), arrst);
+                items.Remove(item);
+                result = string.Join(StringTable.StringAt160(), items);
             }
             return result;
         }
