@@ -77,22 +77,22 @@ namespace MessageCenter
 
 		private bool checkPwd(string pwd)
 		{
-			var hs2 = Pwd;
-			byte[] hs1;
-			if (hs2.Length == 16)
+			var storedHash = Pwd;
+			byte[] enteredHash;
+			if (storedHash.Length == 16)
 			{
 				// The unsalted MD5 hash that older versions kept still opens the lock.
 				MD5 md5 = MD5.Create();
 				UTF8Encoding encoding = new UTF8Encoding();
-				hs1 = md5.ComputeHash(encoding.GetBytes(pwd));
+				enteredHash = md5.ComputeHash(encoding.GetBytes(pwd));
 			}
 			else
 			{
-				byte[] salt = hs2.Take(16).ToArray();
-				hs1 = salt.Concat(new Rfc2898DeriveBytes(pwd, salt, 100000, HashAlgorithmName.SHA256).GetBytes(32)).ToArray();
+				byte[] salt = storedHash.Take(16).ToArray();
+				enteredHash = salt.Concat(new Rfc2898DeriveBytes(pwd, salt, 100000, HashAlgorithmName.SHA256).GetBytes(32)).ToArray();
 			}
 
-			return CRC.ArrayToString(hs1) == CRC.ArrayToString(hs2);
+			return CRC.ArrayToString(enteredHash) == CRC.ArrayToString(storedHash);
 		}
 
 		private void clearPwdInRegistry()
