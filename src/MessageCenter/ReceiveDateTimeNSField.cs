@@ -46,8 +46,7 @@ namespace MessageCenter
 				string value = string.Empty;
 				if (mail.Sent)
 				{
-					DateTime date = mail.ReceivedTime;
-					value += date.ToString("dd.MM.yyyy");
+					value += mail.ReceivedTime.ToString("dd.MM.yyyy");
 				}
 				return value;
 			}
@@ -71,8 +70,7 @@ namespace MessageCenter
 				string value = string.Empty;
 				if (mail.Sent)
 				{
-					DateTime date = mail.ReceivedTime;
-					value += date.Hour.ToString("00");
+					value += mail.ReceivedTime.Hour.ToString("00");
 				}
 				return value;
 			}
@@ -96,8 +94,7 @@ namespace MessageCenter
 				string value = string.Empty;
 				if (mail.Sent)
 				{
-					DateTime date = mail.ReceivedTime;
-					value += date.Minute.ToString("00");
+					value += mail.ReceivedTime.Minute.ToString("00");
 				}
 				return value;
 			}
@@ -121,8 +118,7 @@ namespace MessageCenter
 				string value = string.Empty;
 				if (mail.Sent)
 				{
-					DateTime date = mail.ReceivedTime;
-					value += date.Second.ToString("00");
+					value += mail.ReceivedTime.Second.ToString("00");
 				}
 				return value;
 			}
@@ -146,8 +142,7 @@ namespace MessageCenter
 				string value = string.Empty;
 				if (mail.Sent)
 				{
-					DateTime date = mail.ReceivedTime;
-					value += date.Year.ToString("0000");
+					value += mail.ReceivedTime.Year.ToString("0000");
 				}
 				return value;
 			}
@@ -171,8 +166,7 @@ namespace MessageCenter
 				string value = string.Empty;
 				if (mail.Sent)
 				{
-					DateTime date = mail.ReceivedTime;
-					value += date.Month.ToString("00");
+					value += mail.ReceivedTime.Month.ToString("00");
 				}
 				return value;
 			}
@@ -196,8 +190,7 @@ namespace MessageCenter
 				string value = string.Empty;
 				if (mail.Sent)
 				{
-					DateTime date = mail.ReceivedTime;
-					value += date.Day.ToString("00");
+					value += mail.ReceivedTime.Day.ToString("00");
 				}
 				return value;
 			}
