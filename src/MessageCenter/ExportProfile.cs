@@ -26,8 +26,7 @@ namespace MessageCenter
             }
             
             XmlNode node = new XmlDocument().CreateNode(StringTable.StringAt603(), StringTable.StringAt604(), StringTable.StringAt27());
-            string xml = sb.ToString();
-            node.InnerXml = xml;
+            node.InnerXml = sb.ToString();
             ExportProfile cloned = new ExportProfile();
             cloned.Load(node);
             return cloned;
@@ -519,8 +518,7 @@ namespace MessageCenter
                                 mstream.Position = 0;
                                 XmlReader xreader = XmlReader.Create(mstream);
                                 XmlSerializer newserializer = new XmlSerializer(typeof(List<FolderItem>));
-                                object dserialized = newserializer.Deserialize(xreader);
-                                this.PredefinedFolders = dserialized as List<FolderItem>;
+                                this.PredefinedFolders = newserializer.Deserialize(xreader) as List<FolderItem>;
                             }
                         }
                         else if (elementName == StringTable.StringAt629())
