@@ -17,13 +17,13 @@ namespace MessageCenter {
 
 
         public static string[] GetInstalledPrinters() {
-            string[] s = new string[(PrinterSettings.InstalledPrinters.Count)];
+            string[] printers = new string[(PrinterSettings.InstalledPrinters.Count)];
             for (int i = 0; i < PrinterSettings.InstalledPrinters.Count; i++)            {
-                s[i] = PrinterSettings.InstalledPrinters[i];
+                printers[i] = PrinterSettings.InstalledPrinters[i];
 
             }
 
-            return s;
+            return printers;
         }
 
         public static bool PrinterStillPresent(string printerName) {
@@ -76,15 +76,15 @@ namespace MessageCenter {
                 return false;
             }
 
-            bool code = false;
+            bool printerSet = false;
             StringBuilder sbDefaultPrinter = new StringBuilder(1024);
             int defaultPrinterLength=1024;
             // The buffer holds 1024 characters; if the name is longer the call fails and the
             // export stops before the default printer changes.
             bool result = GetDefaultPrinter(sbDefaultPrinter, ref defaultPrinterLength);
             if (result) {
-                code = SetDefaultPrinter(profile.FormatProperties.GetPropertyValue("Printer"));
-                if (!code) {
+                printerSet = SetDefaultPrinter(profile.FormatProperties.GetPropertyValue("Printer"));
+                if (!printerSet) {
                     // Read straight after the failed call so no other Win32 call overwrites the
                     // error code.
                     int errcode=Marshal.GetLastWin32Error();
