@@ -285,31 +285,31 @@ namespace MessageCenter
 					// "16.0.0.1234" gives 16.
 					string versionString = this.redSession.OutlookVersion;
 					int index = versionString.IndexOf('.');
-					int version = int.Parse(versionString.Substring(0, index));
+					int majorVersion = int.Parse(versionString.Substring(0, index));
 
 					// Major 13 is not listed, and versions below 9 are not listed either; both
 					// leave olVersion unchanged. Every major of 15 or above maps to OL2013.
-					if (9 == version)
+					if (9 == majorVersion)
 					{
 						this.olVersion = OlVersion.OL2000;
 					}
-					else if (10 == version)
+					else if (10 == majorVersion)
 					{
 						this.olVersion = OlVersion.OL2002;
 					}
-					else if (11 == version)
+					else if (11 == majorVersion)
 					{
 						this.olVersion = OlVersion.OL2003;
 					}
-					else if (version == 12)
+					else if (majorVersion == 12)
 					{
 						this.olVersion = OlVersion.OL2007;
 					}
-					else if (version == 14)
+					else if (majorVersion == 14)
 					{
 						this.olVersion = OlVersion.OL2010;
 					}
-					else if (version >= 15)
+					else if (majorVersion >= 15)
 					{
 						this.olVersion = OlVersion.OL2013;
 					}
