@@ -163,22 +163,22 @@ namespace MessageCenter.Classes.Export.Exporters
         /// Creates all three pieces together only when the accumulator is null; later calls leave
         /// them alone.
         /// </summary>
-        private void CheckAccumulator(ref IAccumulator a, ref List<AttachmentInfo> b, ref string c)
+        private void CheckAccumulator(ref IAccumulator accumulator, ref List<AttachmentInfo> accumulatorAttList, ref string accumulatorTmpDir)
         {
-            if (a == null)
+            if (accumulator == null)
             {
-                a = Encryptomatic.SmartFormats.Factory.GetAccumulator("pdf");
-                b = new List<AttachmentInfo>();
+                accumulator = Encryptomatic.SmartFormats.Factory.GetAccumulator("pdf");
+                accumulatorAttList = new List<AttachmentInfo>();
                 try
                 {
-                    c = Folders.GetTemp();
-                    Directory.CreateDirectory(c);
+                    accumulatorTmpDir = Folders.GetTemp();
+                    Directory.CreateDirectory(accumulatorTmpDir);
                 }
                 catch
                 {
                     // A failed temp-folder creation leaves the path null, and DestroyAccumulator
                     // then skips deleting it.
-                    c = null;
+                    accumulatorTmpDir = null;
                 }
             }
         }
