@@ -19,7 +19,7 @@ namespace MessageCenter.Classes.Export.Exporters
         protected const string NEW_LINE = "\r\n";
         protected const string HTML_CLOSING_TAG_BODY_END = "</body>";
         /// <summary>The Exchange address type, whose SMTP address is read from the sender's fields.</summary>
-        protected const string IMAP_SMTP_EMAIL_TYPE = "EX";
+        protected const string EXCHANGE_EMAIL_TYPE = "EX";
         protected const string MAIL_ATTACHMENT_CID_PREFIX = "cid:";
         protected const string HTML_CONTENT_TYPE_PATTERN = @"<meta[^>]*charset\s*=\s*[""']?(?<charset>[\w-]+)";
         protected const string CONTENT_TYPE_VALUE_GROUP_NAME = "charset";

@@ -103,7 +103,7 @@ namespace MessageCenter.Classes.Export.Exporters
                 if(mail.SenderEmailAddress != null)
                 {
                     // Use From only when SMTP
-                    if (mail.SenderEmailType != IMAP_SMTP_EMAIL_TYPE)
+                    if (mail.SenderEmailType != EXCHANGE_EMAIL_TYPE)
                     {
                         extraInformation += $"From: {mail.SenderName} <{mail.SenderEmailAddress}>\r\n";
                     }

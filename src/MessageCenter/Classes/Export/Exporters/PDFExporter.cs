@@ -66,7 +66,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     {
                         // For "EX" senders SenderEmailAddress is not an SMTP address, so the
                         // address is read from a sender property instead.
-                        if (mail.SenderEmailType != "EX")
+                        if (mail.SenderEmailType != EXCHANGE_EMAIL_TYPE)
                         {
                             title = mail.SenderName + " <" + mail.SenderEmailAddress + ">";
                         }
