@@ -60,10 +60,10 @@ namespace MessageCenter.Classes.Export.Exporters
                                 Match bodyMatch = regexBody.Match(body);
                                 if (bodyMatch.Success)
                                 {
-                                    int bodyClosingTagIndex = bodyMatch.Index + bodyMatch.Length;
+                                    int bodyOpeningTagEnd = bodyMatch.Index + bodyMatch.Length;
 
                                     StringBuilder updatedBody = new StringBuilder(body);
-                                    updatedBody.Insert(bodyClosingTagIndex, header);
+                                    updatedBody.Insert(bodyOpeningTagEnd, header);
                                     body = updatedBody.ToString();
                                 }
                             }
@@ -83,10 +83,10 @@ namespace MessageCenter.Classes.Export.Exporters
 
                     if (!success)
                     {
-                        BasicFormatExporter b = new BasicFormatExporter();
-                        b.ExceptionHandler = ExceptionHandler;
+                        BasicFormatExporter basicFormatExporter = new BasicFormatExporter();
+                        basicFormatExporter.ExceptionHandler = ExceptionHandler;
                         // Try with the HTML save option.
-                        b.ExportToBasicFormats(filename, rdoSaveAsType.olHTML, includeMailHeader, mail, removeLinks, false);
+                        basicFormatExporter.ExportToBasicFormats(filename, rdoSaveAsType.olHTML, includeMailHeader, mail, removeLinks, false);
 
                         try
                         {

@@ -13,22 +13,22 @@ namespace MessageCenter.Classes.Export.Exporters
 
         public void ExportToMbox(string filename, Redemption.RDOMail mail, bool includeMailHeader, bool removeLinks)
         {
-            string htmlFilename = Path.Combine(MessageCenter.Utils.Folders.GetTemp(), Path.GetFileNameWithoutExtension(filename) + ME_DEFAULT_EML_EXTENSION);
-            htmlFilename = ExportPathHelper.ModifyHTMLPath(htmlFilename);
-            Directory.CreateDirectory(Path.GetDirectoryName(htmlFilename));
-            BasicFormatExporter b = new BasicFormatExporter();
-            b.ExceptionHandler = ExceptionHandler;
+            string emlFilename = Path.Combine(MessageCenter.Utils.Folders.GetTemp(), Path.GetFileNameWithoutExtension(filename) + ME_DEFAULT_EML_EXTENSION);
+            emlFilename = ExportPathHelper.ModifyHTMLPath(emlFilename);
+            Directory.CreateDirectory(Path.GetDirectoryName(emlFilename));
+            BasicFormatExporter basicFormatExporter = new BasicFormatExporter();
+            basicFormatExporter.ExceptionHandler = ExceptionHandler;
                         
             try
             {
-                b.ExportToBasicFormats(htmlFilename, Redemption.rdoSaveAsType.olRFC822, includeMailHeader, mail, removeLinks, false);
+                basicFormatExporter.ExportToBasicFormats(emlFilename, Redemption.rdoSaveAsType.olRFC822, includeMailHeader, mail, removeLinks, false);
 
                 // Earlier messages in the mbox file must not be lost when this one cannot be appended.
                 bool holdsEarlierMessages = File.Exists(filename);
                 try
                 {
                     // Fetch message contents.
-                    byte[] messageContents = File.ReadAllBytes(htmlFilename);
+                    byte[] messageContents = File.ReadAllBytes(emlFilename);
 
                     string headerString = "From " + mail.SenderEmailAddress + " " + mail.ReceivedTime.ToString(@"ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.InvariantCulture) + System.Environment.NewLine;
                     byte[] contents = System.Text.Encoding.Default.GetBytes(headerString);
@@ -53,12 +53,12 @@ namespace MessageCenter.Classes.Export.Exporters
                     {
                         //Suppress errors
                     }
-                    File.Move(htmlFilename, filename);
+                    File.Move(emlFilename, filename);
                 }
             }
             finally
             {
-                Folders.Delete(Path.GetDirectoryName(htmlFilename), true);
+                Folders.Delete(Path.GetDirectoryName(emlFilename), true);
             }
         }
     }
