@@ -337,9 +337,9 @@ namespace App.Hashing
                     // Typically Excel 2010 is limited to 32,767 characters.
                     int maxColumnChars;
                     // The body is cut to fit one spreadsheet cell: 11499 characters when OlVersion
-                    // is below 3, otherwise 32759; a body of exactly the limit is left at that
+                    // is below OL2007, otherwise 32759; a body of exactly the limit is left at that
                     // length.
-                    if ((int)Session.Instance.OlVersion < 3)
+                    if (Session.Instance.OlVersion < OlVersion.OL2007)
                     {
                         // Outlook 2010 and lower leave extra space.
                         maxColumnChars = 11499;

@@ -39,7 +39,7 @@ namespace MessageCenter.Classes.Export.Exporters
         {
             using (Log logger = new Log(Resources.StringTable.StringAt274()))
             {
-                if ((int)Session.Instance.OlVersion < 3 || mail.EntryID == null)
+                if (Session.Instance.OlVersion < OlVersion.OL2007 || mail.EntryID == null)
                 {
                     bool success = false;
 
