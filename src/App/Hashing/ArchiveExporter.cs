@@ -28,14 +28,14 @@ namespace App.Hashing
 		/// folders to match, then zips the whole output folder. Errors are retried through the
 		/// handler until it throws.
 		/// </summary>
-		private void AddToArchive(string path, bool overwriteExistedFiles, bool askForOverwrite, ZipCompressLevel compressLevel, string password, ref string fn, string strInputFolderName_x, ExportProfile profile, List<AttachmentInfo> attachments, string outputFolder, RDOMail mail)
+		private void AddToArchive(string path, bool overwriteExistedFiles, bool askForOverwrite, ZipCompressLevel compressLevel, string password, ref string fn, string inputFolder, ExportProfile profile, List<AttachmentInfo> attachments, string outputFolder, RDOMail mail)
 		{
 			while (true)
 			{
 				try
 				{
-					string s = this.GetArchiveEntryName(path, fn, overwriteExistedFiles, askForOverwrite, profile, outputFolder, strInputFolderName_x);
-					if (s != fn)
+					string entryName = this.GetArchiveEntryName(path, fn, overwriteExistedFiles, askForOverwrite, profile, outputFolder, inputFolder);
+					if (entryName != fn)
 					{
 
 						// Selective HTML exports keep resources in a sibling folder referenced
@@ -43,8 +43,8 @@ namespace App.Hashing
 						// together.
 						if (profile.ExportFormat == ExportFormat.SELECTIVE_HTML)
 						{
-							string sourceFileNameWithoutExtension = Path.Combine(strInputFolderName_x, Path.GetFileNameWithoutExtension(fn)) + StringTable.StringAt389();
-							string targetFileNameWithoutExtension = Path.Combine(strInputFolderName_x, Path.GetFileNameWithoutExtension(s)) + StringTable.StringAt389();
+							string sourceFileNameWithoutExtension = Path.Combine(inputFolder, Path.GetFileNameWithoutExtension(fn)) + StringTable.StringAt389();
+							string targetFileNameWithoutExtension = Path.Combine(inputFolder, Path.GetFileNameWithoutExtension(entryName)) + StringTable.StringAt389();
 
 							if (Directory.Exists(sourceFileNameWithoutExtension))
 							{
@@ -53,15 +53,15 @@ namespace App.Hashing
 
 							// Must run before the file move below, because it reads the file by
 							// its old name.
-							this.ReplaceFolderReferences(Path.Combine(strInputFolderName_x, fn), Path.GetFileNameWithoutExtension(s));
+							this.ReplaceFolderReferences(Path.Combine(inputFolder, fn), Path.GetFileNameWithoutExtension(entryName));
 						}
 
 						// Separated attachments sit in a folder named after the message file,
 						// which must follow the rename.
 						if (attachments != null && profile.ExportAttachments == ExportAttachmentsMode.SeparatedFromEmail)
 						{
-							string oldAttachmentsFolderName = Path.Combine(strInputFolderName_x, Path.GetFileNameWithoutExtension(fn)) + StringTable.StringAt291();
-							string newAttachmentsFolderName = Path.Combine(strInputFolderName_x, Path.GetFileNameWithoutExtension(s)) + StringTable.StringAt291();
+							string oldAttachmentsFolderName = Path.Combine(inputFolder, Path.GetFileNameWithoutExtension(fn)) + StringTable.StringAt291();
+							string newAttachmentsFolderName = Path.Combine(inputFolder, Path.GetFileNameWithoutExtension(entryName)) + StringTable.StringAt291();
 
 							if (Directory.Exists(oldAttachmentsFolderName))
 							{
@@ -69,10 +69,10 @@ namespace App.Hashing
 							}
 						}
 
-						File.Move(Path.Combine(strInputFolderName_x, fn), Path.Combine(strInputFolderName_x, s));
+						File.Move(Path.Combine(inputFolder, fn), Path.Combine(inputFolder, entryName));
 						// fn is a ref parameter, so the caller sees the final name used inside the
 						// archive.
-						fn = s;
+						fn = entryName;
 					}
 
 					///commit compressed data to archive
@@ -116,7 +116,7 @@ namespace App.Hashing
 		/// Returns the name the file should have inside the archive, unchanged unless an entry with
 		/// that name already exists and must not be overwritten.
 		/// </summary>
-		private string GetArchiveEntryName(string path, string fileName, bool overwriteExistedFiles, bool askForOverwrite, ExportProfile profile, string outputFolder, string strInputFolderName_x)
+		private string GetArchiveEntryName(string path, string fileName, bool overwriteExistedFiles, bool askForOverwrite, ExportProfile profile, string outputFolder, string inputFolder)
 		{
 			string value = fileName;
 			string compressedFilesPath;
@@ -126,12 +126,12 @@ namespace App.Hashing
 				compressedFilesPath = StringTable.StringAt27();
 
 			}
-			else if (outputFolder != strInputFolderName_x)
+			else if (outputFolder != inputFolder)
 			{
 				// Relative entry path inside a global archive: with output "C:\out" and input
 				// "C:\out\sub", this yields "sub". The input folder must lie under the output
 				// folder.
-				compressedFilesPath = strInputFolderName_x.Substring(outputFolder.Length + 1);
+				compressedFilesPath = inputFolder.Substring(outputFolder.Length + 1);
 			}
 			else
 			{
@@ -207,7 +207,7 @@ namespace App.Hashing
 			return value;
 		}
 
-		public void ExportArchive(string path, ExportProfile profile, bool overwriteExistedFiles, ref string outputFolder, ref string fn, string strInputFolderName_x, List<AttachmentInfo> attachments, RDOMail mail, string folderToCompress)
+		public void ExportArchive(string path, ExportProfile profile, bool overwriteExistedFiles, ref string archivePath, ref string fn, string inputFolder, List<AttachmentInfo> attachments, RDOMail mail, string folderToCompress)
 		{
 			string password = StringTable.StringAt27();
 
@@ -216,7 +216,7 @@ namespace App.Hashing
 				password = profile.CompressOutput.Password;
 			}
 
-			// No compression leaves the exported files loose and outputFolder unchanged.
+			// No compression leaves the exported files loose and archivePath unchanged.
 			if (profile.CompressOutput.CompressMethod == CompressZipMethod.None)
 			{
 				return;
@@ -233,14 +233,14 @@ namespace App.Hashing
 
 				if (overwriteExistedFiles)
 				{
-					outputFolder = ExportProfileHelper.GetFileName(profile.CompressOutput.PredefinedFileName, profile.ActionForExistingFiles);
+					archivePath = ExportProfileHelper.GetFileName(profile.CompressOutput.PredefinedFileName, profile.ActionForExistingFiles);
 
 					// A relative archive name is placed under the user's Documents folder, and
 					// this replaces the unique name chosen above.
 					if (!profile.CompressOutput.PredefinedFileName.IsPathRooted())
 					{
 						profile.CompressOutput.PredefinedFileName = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), profile.CompressOutput.PredefinedFileName);
-						outputFolder = profile.CompressOutput.PredefinedFileName;
+						archivePath = profile.CompressOutput.PredefinedFileName;
 					}
 
 					// A null directory means a root path, where the archive cannot be created.
@@ -256,15 +256,15 @@ namespace App.Hashing
 				}
 
 
-				this.AddToArchive(outputFolder, profile.CompressOutput.OverwriteExistedFiles, profile.CompressOutput.AskForOverwrite, profile.CompressOutput.Level, password, ref fn, strInputFolderName_x, profile, attachments, folderToCompress, mail);
+				this.AddToArchive(archivePath, profile.CompressOutput.OverwriteExistedFiles, profile.CompressOutput.AskForOverwrite, profile.CompressOutput.Level, password, ref fn, inputFolder, profile, attachments, folderToCompress, mail);
 			}
 			else if (CompressZipMethod.PerEmail == profile.CompressOutput.CompressMethod)
 			{
 				// Per-email archives are named after the message file and never ask about
 				// overwriting entries, since each archive is new per message.
-				outputFolder = ExportProfileHelper.GetFileName(Path.Combine(path, fn + StringTable.StringAt391()), profile.ActionForExistingFiles);
+				archivePath = ExportProfileHelper.GetFileName(Path.Combine(path, fn + StringTable.StringAt391()), profile.ActionForExistingFiles);
 
-				this.AddToArchive(outputFolder, false, false, profile.CompressOutput.Level, password, ref fn, strInputFolderName_x, profile, attachments, folderToCompress, mail);
+				this.AddToArchive(archivePath, false, false, profile.CompressOutput.Level, password, ref fn, inputFolder, profile, attachments, folderToCompress, mail);
 			}
 			else
 			{
