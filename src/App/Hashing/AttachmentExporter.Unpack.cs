@@ -13,7 +13,7 @@ namespace App.Hashing
 		/// extracted file in place of the archive. An archive that cannot be read as a zip adds
 		/// nothing, so the caller records the archive itself.
 		/// </summary>
-		private void ExportAttachmentsImitationSaveAsFile(string archiveFile, string outputFolder, ref List<AttachmentInfo> attachmentFileNames)
+		private void ExtractArchiveAttachment(string archiveFile, string outputFolder, ref List<AttachmentInfo> attachmentFileNames)
 		{
 			List<AttachmentInfo> extracted = new List<AttachmentInfo>();
 			try

@@ -110,7 +110,7 @@ namespace App.Hashing
 								// choice persists across messages.
 								ignoreNextManualSelection = attachmentsSelectionPrompt.IgnoreNextManualSelection;
 
-								foreach (RDOAttachment attsch in attachmentsSelectionPrompt.SelectedAttachments)
+								foreach (RDOAttachment selectedAttachment in attachmentsSelectionPrompt.SelectedAttachments)
 								{
 									// Created lazily, so no folder appears for a message whose
 									// selection ends up empty.
@@ -119,7 +119,7 @@ namespace App.Hashing
 										Directory.CreateDirectory(outputFolder);
 									}
 
-									string attachmentName = attsch.FileName;
+									string attachmentName = selectedAttachment.FileName;
 									string invalidChars = new string(Path.GetInvalidFileNameChars());
 									invalidChars += StringTable.StringAt315();
 									// Invalid filename characters plus an extra set are replaced with
@@ -144,15 +144,15 @@ namespace App.Hashing
 											if (Path.GetExtension(attachmentName).ToLower() == StringTable.StringAt391() || Path.GetExtension(attachmentName).ToLower() == StringTable.StringAt400())
 											{
 												attachmentExist = true;
-												attsch.SaveAsFile(attachmentName);
+												selectedAttachment.SaveAsFile(attachmentName);
 												int listed = attachmentFileNames.Count;
-												ExportAttachmentsImitationSaveAsFile(attachmentName, outputFolder, ref attachmentFileNames);
+												ExtractArchiveAttachment(attachmentName, outputFolder, ref attachmentFileNames);
 												// An archive that expands to nothing is recorded itself.
 												attachmentExist = attachmentFileNames.Count != listed;
 											}
 											else
 											{
-												attsch.SaveAsFile(attachmentName);
+												selectedAttachment.SaveAsFile(attachmentName);
 											}
 											break;
 										}
@@ -293,7 +293,7 @@ namespace App.Hashing
 										attachment.SaveAsFile(attachmentName);
 
 										int listed = attachmentFileNames.Count;
-										ExportAttachmentsImitationSaveAsFile(attachmentName, outputFolder, ref attachmentFileNames);
+										ExtractArchiveAttachment(attachmentName, outputFolder, ref attachmentFileNames);
 
 										// If the expansion added nothing, the archive file itself
 										// is recorded instead.
