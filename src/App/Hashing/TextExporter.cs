@@ -309,8 +309,8 @@ namespace App.Hashing
                         {
                             // 0x39FE001E is a string property read from the sender entry; if the
                             // read fails, only the sender name is used.
-                            string getNewPropertyEmailAddress = ((RDOAddressEntry)m.Sender).Fields[0x39FE001E] as string;
-                            sender = m.SenderName + " <" + getNewPropertyEmailAddress + ">";
+                            string smtpAddress = m.Sender.Fields[0x39FE001E] as string;
+                            sender = m.SenderName + " <" + smtpAddress + ">";
                         }
                         catch
                         {
@@ -356,16 +356,16 @@ namespace App.Hashing
 
                 // Sender, Subject, To, CC and BCC get their quotes doubled like the body, so each
                 // stays inside its quoted field.
-                string save = "\"" + (includeData ? EscapeQuotes(sender) : string.Empty) + "\"" + delimiter + "\"" +
+                string row = "\"" + (includeData ? EscapeQuotes(sender) : string.Empty) + "\"" + delimiter + "\"" +
                               (includeData ? EscapeQuotes(m.Subject) : string.Empty) + "\""
                               + delimiter + "\"" + (includeData ? sentOn : string.Empty) + "\"" + delimiter
                               + "\"" + (includeData ? EscapeQuotes(m.To) : string.Empty) + "\"" + delimiter + "\"";
-                save += (includeData ? EscapeQuotes(m.CC) : string.Empty) + "\"" + delimiter + "\"";
-                save += (includeData ? EscapeQuotes(m.BCC) : string.Empty) + "\"" + delimiter + "\"";
+                row += (includeData ? EscapeQuotes(m.CC) : string.Empty) + "\"" + delimiter + "\"";
+                row += (includeData ? EscapeQuotes(m.BCC) : string.Empty) + "\"" + delimiter + "\"";
 
-                save += body + "\"" + Environment.NewLine;
+                row += body + "\"" + Environment.NewLine;
 
-                File.AppendAllText(exportFile, save,
+                File.AppendAllText(exportFile, row,
                     encoding);
 
                 Folders.Delete(Path.GetDirectoryName(file), true);
