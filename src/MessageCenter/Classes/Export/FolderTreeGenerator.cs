@@ -158,21 +158,21 @@ namespace MessageCenter.Classes.Export
             // them, turning a leading "//x" into a relative "x".
             path = path.Replace("/", "\\");
             path = path.TrimStart('\\');
-            char[] invalidFileChars = Path.GetInvalidPathChars();
-            char[] currentFileChars = path.ToCharArray();
+            char[] invalidPathChars = Path.GetInvalidPathChars();
+            char[] pathChars = path.ToCharArray();
             int currentIndexOf = 0;
             bool found = false;
             // Each match is patched in the char copy and the search resumes one past it; "a<b>"
             // becomes "a_b_".
-            while ((currentIndexOf = path.IndexOfAny(invalidFileChars, currentIndexOf)) != -1)
+            while ((currentIndexOf = path.IndexOfAny(invalidPathChars, currentIndexOf)) != -1)
             {
-                currentFileChars[currentIndexOf] = '_';
+                pathChars[currentIndexOf] = '_';
                 currentIndexOf = currentIndexOf + 1;
                 found = true;
             }
             // The string is rebuilt only when something changed, otherwise the trimmed input is
             // returned as is.
-            if (found) path = new string(currentFileChars);
+            if (found) path = new string(pathChars);
             return path;
         }
     }
