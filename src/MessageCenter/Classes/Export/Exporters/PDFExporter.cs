@@ -66,7 +66,7 @@ namespace MessageCenter.Classes.Export.Exporters
                     {
                         // For "EX" senders SenderEmailAddress is not an SMTP address, so the
                         // address is read from a sender property instead.
-                        if (mail.SenderEmailType != "EX")
+                        if (mail.SenderEmailType != EXCHANGE_EMAIL_TYPE)
                         {
                             title = mail.SenderName + " <" + mail.SenderEmailAddress + ">";
                         }
@@ -163,22 +163,22 @@ namespace MessageCenter.Classes.Export.Exporters
         /// Creates all three pieces together only when the accumulator is null; later calls leave
         /// them alone.
         /// </summary>
-        private void CheckAccumulator(ref IAccumulator a, ref List<AttachmentInfo> b, ref string c)
+        private void CheckAccumulator(ref IAccumulator accumulator, ref List<AttachmentInfo> accumulatorAttList, ref string accumulatorTmpDir)
         {
-            if (a == null)
+            if (accumulator == null)
             {
-                a = Encryptomatic.SmartFormats.Factory.GetAccumulator("pdf");
-                b = new List<AttachmentInfo>();
+                accumulator = Encryptomatic.SmartFormats.Factory.GetAccumulator("pdf");
+                accumulatorAttList = new List<AttachmentInfo>();
                 try
                 {
-                    c = Folders.GetTemp();
-                    Directory.CreateDirectory(c);
+                    accumulatorTmpDir = Folders.GetTemp();
+                    Directory.CreateDirectory(accumulatorTmpDir);
                 }
                 catch
                 {
                     // A failed temp-folder creation leaves the path null, and DestroyAccumulator
                     // then skips deleting it.
-                    c = null;
+                    accumulatorTmpDir = null;
                 }
             }
         }
