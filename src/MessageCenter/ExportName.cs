@@ -38,7 +38,7 @@ namespace MessageCenter
             }
         }
 
-        public WizardNamingSchema WizardAdvancedNamingSchema
+        public WizardNamingSchema WizardNamingSchema
         {
             get
             {

@@ -394,7 +394,7 @@ namespace MessageCenter
 			}
 		}
 
-		public bool OnProcessLoop(int count, int curr, string task_desc, string step_desc)
+		public bool OnProcessLoop(int current, int count, string task_desc, string step_desc)
 		{
 			bool res = true;
 
@@ -402,7 +402,7 @@ namespace MessageCenter
 			{
 				try
 				{
-					ProcessLoopEventArgs e = new ProcessLoopEventArgs(curr, count, task_desc, step_desc);
+					ProcessLoopEventArgs e = new ProcessLoopEventArgs(count, current, task_desc, step_desc);
 
 					this.ProcessLoop(this, e);
 					// Returns false when a handler set Cancel. An exception thrown by a handler

@@ -24,7 +24,7 @@ namespace MessageCenter.Tests
         private static ExportProfile Profile(ExportFormat format)
         {
             ExportProfile profile = StartTests.Profile(format, AddInFixture.NewFolder());
-            profile.ExportName.WizardAdvancedNamingSchema.ActiveFields = new NSField[] { new SubjectNSField() };
+            profile.ExportName.WizardNamingSchema.ActiveFields = new NSField[] { new SubjectNSField() };
             return profile;
         }
 

@@ -20,7 +20,7 @@ namespace MessageCenter.Tests
         private static ExportProfile BySubject()
         {
             ExportProfile profile = Profile();
-            WizardNamingSchema wizard = profile.ExportName.WizardAdvancedNamingSchema;
+            WizardNamingSchema wizard = profile.ExportName.WizardNamingSchema;
             wizard.ActiveFields = new NSField[] { Field<SubjectNSField>(wizard) };
             return profile;
         }
@@ -202,7 +202,7 @@ namespace MessageCenter.Tests
         {
             ExportProfile profile = Profile();
             profile.OutputFolder.PredefinedFolder = Directory.CreateDirectory(Path.Combine(AddInFixture.NewFolder(), new string('d', 200))).FullName;
-            profile.ExportName.WizardAdvancedNamingSchema.ActiveFields = new[] { Text(new string('n', 100)) };
+            profile.ExportName.WizardNamingSchema.ActiveFields = new[] { Text(new string('n', 100)) };
             profile.ExportName.ShortenFileNameAutomatically = true;
 
             string file = Assert.Single(Directory.GetFiles(Export(profile, "Notes attached")));
@@ -216,7 +216,7 @@ namespace MessageCenter.Tests
         {
             ExportProfile profile = Profile();
             profile.OutputFolder.PredefinedFolder = Directory.CreateDirectory(Path.Combine(AddInFixture.NewFolder(), new string('d', 200))).FullName;
-            profile.ExportName.WizardAdvancedNamingSchema.ActiveFields = new[] { Text(new string('n', 100)) };
+            profile.ExportName.WizardNamingSchema.ActiveFields = new[] { Text(new string('n', 100)) };
 
             Assert.Throws<System.Resources.MissingManifestResourceException>(
                 () => new Forms.PathOverLengthDialog().ShowDialog(null, 1));

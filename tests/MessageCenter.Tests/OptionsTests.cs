@@ -81,7 +81,7 @@ namespace MessageCenter.Tests
         public void WizardNameJoinsEveryFieldOfTheMessage()
         {
             ExportProfile profile = Profile();
-            WizardNamingSchema wizard = profile.ExportName.WizardAdvancedNamingSchema;
+            WizardNamingSchema wizard = profile.ExportName.WizardNamingSchema;
             Func<string, NSField> sep = s => new ConstNSField(s);
             wizard.ActiveFields = new NSField[]
             {
@@ -116,7 +116,7 @@ namespace MessageCenter.Tests
         public void WizardCountsMessagesWithAutoincrementAfterCustomText()
         {
             ExportProfile profile = Profile();
-            WizardNamingSchema wizard = profile.ExportName.WizardAdvancedNamingSchema;
+            WizardNamingSchema wizard = profile.ExportName.WizardNamingSchema;
             wizard.ActiveFields = new[] { Text("Doc"), new ConstNSField("-"), Field<AutoincrementNSField>(wizard) };
 
             Assert.Equal(new[] { "Doc-0.txt", "Doc-1.txt" }, Files(Export(profile, "Notes attached", "Plain text")));
@@ -258,8 +258,8 @@ namespace MessageCenter.Tests
         {
             string subject = AddMessage("file-attachment.eml", "Q1/Q2 figures");
             ExportProfile profile = Profile();
-            profile.ExportName.WizardAdvancedNamingSchema.ActiveFields =
-                new[] { Field<SubjectNSField>(profile.ExportName.WizardAdvancedNamingSchema) };
+            profile.ExportName.WizardNamingSchema.ActiveFields =
+                new[] { Field<SubjectNSField>(profile.ExportName.WizardNamingSchema) };
 
             string name = Assert.Single(Files(Export(profile, subject)));
 

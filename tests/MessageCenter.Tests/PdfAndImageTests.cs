@@ -65,7 +65,7 @@ namespace MessageCenter.Tests
             string output = Path.Combine(root, new string('d', 237 - root.Length - 1));
             Directory.CreateDirectory(output);
             ExportProfile profile = StartTests.Profile(ExportFormat.PDFsingle, output);
-            profile.ExportName.WizardAdvancedNamingSchema.ActiveFields = new NSField[] { new SubjectNSField() };
+            profile.ExportName.WizardNamingSchema.ActiveFields = new NSField[] { new SubjectNSField() };
             fx.Select("Plain text", "Notes attached", "HTML with");
 
             fx.AddIn.ExportSelection(fx.Application, profile);

@@ -148,7 +148,7 @@ namespace MessageCenter.Tests
             profile.SchedulerLastExe = new DateTime(2024, 6, 1, 6, 30, 0, DateTimeKind.Utc).ToLocalTime();
             profile.ExportName.ExportNameSelection = ExportNameSelect.Advansed;
             profile.ExportName.ShortenFileNameAutomatically = true;
-            profile.ExportName.WizardAdvancedNamingSchema.ActiveFields = new NSField[] { new SubjectNSField(), new ConstNSField("_") };
+            profile.ExportName.WizardNamingSchema.ActiveFields = new NSField[] { new SubjectNSField(), new ConstNSField("_") };
 
             ExportProfile clone = (ExportProfile)profile.Clone();
 
@@ -190,7 +190,7 @@ namespace MessageCenter.Tests
         {
             string output = AddInFixture.NewFolder();
             ExportProfile profile = StartTests.Profile(ExportFormat.MSG, output);
-            WizardNamingSchema schema = profile.ExportName.WizardAdvancedNamingSchema;
+            WizardNamingSchema schema = profile.ExportName.WizardNamingSchema;
             WizardSchemaControl editor = new WizardSchemaControl(schema);
             editor.NSCustomFieldAdding = (out string text, out bool cancel) => { text = "Report"; cancel = false; };
             Form form = new Form();

@@ -31,7 +31,7 @@ namespace MessageCenter.Tests
         private static ExportProfile Profile(Server server, string password)
         {
             ExportProfile profile = StartTests.Profile(ExportFormat.TXT, AddInFixture.NewFolder());
-            profile.ExportName.WizardAdvancedNamingSchema.ActiveFields = new NSField[] { new SubjectNSField() };
+            profile.ExportName.WizardNamingSchema.ActiveFields = new NSField[] { new SubjectNSField() };
             profile.DoExportToSharePoint = true;
             profile.SharePointURL = server.Url("/sites/mc/Shared Documents/");
             profile.SharePointUseWinLogon = false;

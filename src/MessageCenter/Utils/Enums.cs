@@ -126,8 +126,8 @@ namespace MessageCenter.Utils
 	}
 
 	/// <summary>
-	/// Outlook versions in release order; callers compare the ordinal ((int)OlVersion &lt; 3 is
-	/// Outlook 2003 or older).
+	/// Outlook versions in release order; callers compare them (below OL2007 is Outlook 2003 or
+	/// older).
 	/// </summary>
 	public enum OlVersion
 	{

@@ -20,7 +20,7 @@ namespace MessageCenter.Classes.Export
 
 		public void ResetState(MessageCenter.ExportProfile profile)
 		{
-			profile.ExportName.WizardAdvancedNamingSchema.ResetState();
+			profile.ExportName.WizardNamingSchema.ResetState();
 		}
 
 		public string GetExportName(RDOMail mail, MessageCenter.ExportProfile profile)
@@ -38,7 +38,7 @@ namespace MessageCenter.Classes.Export
 				}
 				else if (MessageCenter.Utils.ExportNameSelect.Wizard == profile.ExportName.ExportNameSelection)
 				{
-					exportName = profile.ExportName.WizardAdvancedNamingSchema.GenerateName(mail);
+					exportName = profile.ExportName.WizardNamingSchema.GenerateName(mail);
 				}
 
 				if (string.IsNullOrEmpty(exportName))
